@@ -153,7 +153,7 @@ namespace pickleConsole
                 setupConsole();
             }
             // A reply containing "Yes" from conEmuC means the console of that process is active.
-            var x = GetCommandOutput("C:\\", conCPath, "-guimacro:" + ConsoleProcess.Id.ToString() + " IsConsoleActive()");
+            var x = GetCommandOutput(Path.GetTempPath(), conCPath, "-guimacro:" + ConsoleProcess.Id.ToString() + " IsConsoleActive()");
             if (x != null && x.Contains("Yes"))
                 return true;
             else
@@ -172,7 +172,7 @@ namespace pickleConsole
 
             // Backslashes are doubled for the macro text, so C:\temp is sent as C:\\temp.
             command =  command.Replace(@"\", @"\\");
-            var x = GetCommandOutput("C:\\", conCPath, "-guimacro:" + pid.ToString() + " " + command);
+            var x = GetCommandOutput(Path.GetTempPath(), conCPath, "-guimacro:" + pid.ToString() + " " + command);
             // Success is judged only by "OK" appearing in the reply.
             if (x != null && x.Contains("OK"))
                 return true;
@@ -193,6 +193,9 @@ namespace pickleConsole
             // restored only when it was non-empty.
             var clip = Clipboard.GetText();
             Clipboard.Clear();
+            // Under X the clear only reaches the server with the next clipboard call; send it now,
+            // before the console copies.
+            Clipboard.ContainsText();
 
             if (ConEmuRunMacro(ConsoleProcess.Id, "Copy(1, 0)") == false) return "";
 

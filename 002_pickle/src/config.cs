@@ -180,9 +180,9 @@ namespace pickle
             {
                 try
                 {
-                    return RegistrySafeGetStyle(baseKey, "colorScheme", sciteGherkinStyles.classic);
+                    return RegistrySafeGetStyle(baseKey, "colorScheme", sciteGherkinStyles.Traditional);
                 }
-                catch (Exception) { return sciteGherkinStyles.classic; }
+                catch (Exception) { return sciteGherkinStyles.Traditional; }
             }
             set
             {

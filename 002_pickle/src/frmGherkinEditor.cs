@@ -39,7 +39,7 @@ namespace pickle
             {
                 // Must match the types handled in commentSelection; for any other type commenting
                 // does nothing.
-                return this.type == EditorType.gherkin || this.type == EditorType.javascript || this.type == EditorType.json;
+                return this.type == EditorType.gherkin || this.type == EditorType.php || this.type == EditorType.javascript;
             }
         }
 
@@ -48,14 +48,14 @@ namespace pickle
         public void commentSelection()
         {
             if(this.type == EditorType.gherkin) this.changeComment("#");
+            if (this.type == EditorType.php) this.changeComment("//");
             if (this.type == EditorType.javascript) this.changeComment("//");
-            if (this.type == EditorType.json) this.changeComment("//");
         }
         public void uncommentSelection()
         {
             if (this.type == EditorType.gherkin) this.changeComment("#", true);
+            if (this.type == EditorType.php) this.changeComment("//", true);
             if (this.type == EditorType.javascript) this.changeComment("//", true);
-            if (this.type == EditorType.json) this.changeComment("//", true);
 
         }
 
@@ -538,7 +538,7 @@ namespace pickle
 
             foreach (pickle.core.CustomGherkinStatement ii in pickle.core.CustomGherkinStatements.statements)
             {
-                if (ii.scope == core.GherkinStatementScope.gherkin)
+                if (ii.scope == core.GherkinStatementScope.global)
                 {
                     intelisenseItem iiDef = new intelisenseItem();
                     iiDef.name = ii.description;
@@ -785,16 +785,16 @@ namespace pickle
 
             if (type == EditorType.gherkin) this.scite.Lexer = ScintillaNET.Lexer.Container;
 
-            if (type == EditorType.javascript) this.scite.Lexer = ScintillaNET.Lexer.PhpScript;
-            if (type == EditorType.xml) this.scite.Lexer = ScintillaNET.Lexer.Html;
-            if (type == EditorType.text) this.scite.Lexer = ScintillaNET.Lexer.Json;
+            if (type == EditorType.php) this.scite.Lexer = ScintillaNET.Lexer.PhpScript;
+            if (type == EditorType.hmtl) this.scite.Lexer = ScintillaNET.Lexer.Html;
+            if (type == EditorType.json) this.scite.Lexer = ScintillaNET.Lexer.Json;
 
-            if (type == EditorType.json) this.scite.Lexer = ScintillaNET.Lexer.Cpp;
+            if (type == EditorType.javascript) this.scite.Lexer = ScintillaNET.Lexer.Cpp;
 
             if (type == EditorType.yml) this.scite.Lexer = ScintillaNET.Lexer.Container;
 
-            // The keyword lists are set only for json, on the Cpp lexer chosen above.
-            if (type == EditorType.json)
+            // The keyword lists are set only for javascript, on the Cpp lexer chosen above.
+            if (type == EditorType.javascript)
             {
                 this.scite.SetKeywords(0, "break case catch continue debugger default delete do else finally for function if in instanceof new return switch throw try typeof var void while with class const enum export extends import super implements interface let package private protected public static yield");
                 this.scite.SetKeywords(1, "this null true false");
@@ -825,13 +825,13 @@ namespace pickle
 
         private void UpdateIcon()
         {
-            // Index into imlIcons; any type without a branch, json included, keeps image 5.
+            // Index into imlIcons; any type without a branch, javascript included, keeps image 5.
             int index = 5;
 
             if (this.type == EditorType.gherkin) index = 0;
-            if (this.type == EditorType.javascript) index = 1;
-            if (this.type == EditorType.xml) index = 2;
-            if (this.type == EditorType.text) index = 3;
+            if (this.type == EditorType.php) index = 1;
+            if (this.type == EditorType.hmtl) index = 2;
+            if (this.type == EditorType.json) index = 3;
             if (this.type == EditorType.yml) index = 4;
 
             this.Icon = System.Drawing.Icon.FromHandle(((Bitmap)this.imlIcons.Images[index]).GetHicon());

@@ -22,7 +22,7 @@ namespace pickle {
 		private System.Windows.Forms.ListView lvNew;
 		private System.Windows.Forms.ImageList imlLarge;
 		private System.Windows.Forms.Label label1;
-		public pickle.scite.EditorType selectedType = pickle.scite.EditorType.TEXT;
+		public pickle.scite.EditorType selectedType = pickle.scite.EditorType.other;
 		public string templateText = "";
 		public string templateName = "";
 		#endregion
@@ -50,21 +50,21 @@ namespace pickle {
 			lvNew.Groups.Add("JSON", "JSON Data File");
 			lvNew.Groups.Add("YML", "YML Config File");
 			lvNew.Groups.Add("TestPlans", "Test Plans");
-			this.createTemplate("Empty Text Document", "A blank document.", "blankDoc", pickle.scite.EditorType.TEXT);
-			this.createTemplate("Basic PHP Script", "A basic PHP script.", "blankPHP", pickle.scite.EditorType.PICKLE);
-			this.createTemplate("Basic Gherkin Script", "A basic gherkin test script.", "blankGherkin", pickle.scite.EditorType.GHERKIN);
-			this.createTemplate("Basic JSON Document", "A basic JSON document.", "blankJSON", pickle.scite.EditorType.JSON);
-			this.createTemplate("Basic HTML Document", "A basic document.", "blankHTML", pickle.scite.EditorType.HTML);
-			this.createTemplate("Basic YML Configuration", "A basic Configuration.", "blankYML", pickle.scite.EditorType.YML);
+			this.createTemplate("Empty Text Document", "A blank document.", "blankDoc", pickle.scite.EditorType.other);
+			this.createTemplate("Basic PHP Script", "A basic PHP script.", "blankPHP", pickle.scite.EditorType.php);
+			this.createTemplate("Basic Gherkin Script", "A basic gherkin test script.", "blankGherkin", pickle.scite.EditorType.gherkin);
+			this.createTemplate("Basic JSON Document", "A basic JSON document.", "blankJSON", pickle.scite.EditorType.json);
+			this.createTemplate("Basic HTML Document", "A basic document.", "blankHTML", pickle.scite.EditorType.hmtl);
+			this.createTemplate("Basic YML Configuration", "A basic Configuration.", "blankYML", pickle.scite.EditorType.yml);
 			
-			this.createTemplate("Cashpoint Example", "A basic example for testing a cashpoint.", "GherkinCashpoint", pickle.scite.EditorType.GHERKIN);
-			this.createTemplate("Behat Example", "Example from the Behat site.", "GherkinBehat", pickle.scite.EditorType.GHERKIN);
-			this.createTemplate("Table Example", "Example using tables from the Behat site.", "GherkinBehatTable", pickle.scite.EditorType.GHERKIN);
-			this.createTemplate("Instructions Example", "Example using pickle instructions to direct a tester.", "GherkinPickleInstructions", pickle.scite.EditorType.GHERKIN);
-			this.createTemplate("Complete Example", "Example using the key gherkin features.", "GherkinPickleAll", pickle.scite.EditorType.GHERKIN);
-			this.createTemplate("Blank Test Plan", "A blank test plan.", "TestPlanBlank", pickle.scite.EditorType.GHERKINRAW);
-			this.createTemplate("Script Driver Configuration", "A JSON document that allows you to sed defaults for executing scripts.", "cfgJSON", pickle.scite.EditorType.JSON);
-			this.createTemplate("Blank JavaScript Document", "A blank JavaScript Document.", "jsPlain", pickle.scite.EditorType.JAVASCRIPT);
+			this.createTemplate("Cashpoint Example", "A basic example for testing a cashpoint.", "GherkinCashpoint", pickle.scite.EditorType.gherkin);
+			this.createTemplate("Behat Example", "Example from the Behat site.", "GherkinBehat", pickle.scite.EditorType.gherkin);
+			this.createTemplate("Table Example", "Example using tables from the Behat site.", "GherkinBehatTable", pickle.scite.EditorType.gherkin);
+			this.createTemplate("Instructions Example", "Example using pickle instructions to direct a tester.", "GherkinPickleInstructions", pickle.scite.EditorType.gherkin);
+			this.createTemplate("Complete Example", "Example using the key gherkin features.", "GherkinPickleAll", pickle.scite.EditorType.gherkin);
+			this.createTemplate("Blank Test Plan", "A blank test plan.", "TestPlanBlank", pickle.scite.EditorType.testplan);
+			this.createTemplate("Script Driver Configuration", "A JSON document that allows you to sed defaults for executing scripts.", "cfgJSON", pickle.scite.EditorType.json);
+			this.createTemplate("Blank JavaScript Document", "A blank JavaScript Document.", "jsPlain", pickle.scite.EditorType.javascript);
 		}
 
 		/// <summary>
@@ -81,43 +81,43 @@ namespace pickle {
 			t.ImageIndex = 5;
 			t.Group = lvNew.Groups[0];
 
-			if (type == pickle.scite.EditorType.GHERKIN)
+			if (type == pickle.scite.EditorType.gherkin)
 			{
 				t.ImageIndex = 0;
 				t.Group = lvNew.Groups[1];
 			}
 
-			if (type == pickle.scite.EditorType.PICKLE)
+			if (type == pickle.scite.EditorType.php)
 			{
 				t.ImageIndex = 1;
 				t.Group = lvNew.Groups[2];
 			}
 
-			if (type == pickle.scite.EditorType.HTML)
+			if (type == pickle.scite.EditorType.hmtl)
 			{
 				t.ImageIndex = 2;
 				t.Group = lvNew.Groups[4];
 			}
 
-			if (type == pickle.scite.EditorType.JSON)
+			if (type == pickle.scite.EditorType.json)
 			{
 				t.ImageIndex = 3;
 				t.Group = lvNew.Groups[5];
 			}
 
-			if (type == pickle.scite.EditorType.YML)
+			if (type == pickle.scite.EditorType.yml)
 			{
 				t.ImageIndex = 4;
 				t.Group = lvNew.Groups[6];
 			}
 
-			if (type == pickle.scite.EditorType.JAVASCRIPT)
+			if (type == pickle.scite.EditorType.javascript)
 			{
 				t.ImageIndex = 8;
 				t.Group = lvNew.Groups[3];
 			}
 
-			if (type == pickle.scite.EditorType.GHERKINRAW)
+			if (type == pickle.scite.EditorType.testplan)
 			{
 				t.ImageIndex = 7;
 				t.Group = lvNew.Groups[7];
@@ -126,7 +126,7 @@ namespace pickle {
 			string texttemplate = "";
 			// Every other template must be embedded as "pickle.newTemplates.<key>.txt". The catch
 			// only covers the read itself, not opening the stream.
-			if ((type != pickle.scite.EditorType.GHERKINRAW) && (template != "cfgJSON") && (type != pickle.scite.EditorType.JAVASCRIPT))
+			if ((type != pickle.scite.EditorType.testplan) && (template != "cfgJSON") && (type != pickle.scite.EditorType.javascript))
 			{
 				Assembly _assembly = Assembly.GetExecutingAssembly();
 				string resourceName = "pickle.newTemplates." + template + ".txt";
@@ -142,17 +142,17 @@ namespace pickle {
 			}
 
 			// The script driver config is built from a default ScriptConfig instead of a resource.
-			if ((type == pickle.scite.EditorType.JSON) && (template == "cfgJSON"))
+			if ((type == pickle.scite.EditorType.json) && (template == "cfgJSON"))
 			{
 				texttemplate = (new pickle.core.ScriptConfig()).asJSON();
 			}
 
-			if (type == pickle.scite.EditorType.GHERKINRAW)
+			if (type == pickle.scite.EditorType.testplan)
 			{
 				texttemplate = "Create the test plan template decribed.";
 			}
 
-			if (type == pickle.scite.EditorType.JAVASCRIPT)
+			if (type == pickle.scite.EditorType.javascript)
 			{
 				texttemplate = "Create the JavaScript file described.";
 			}
@@ -164,7 +164,7 @@ namespace pickle {
 		/// <summary>
 		/// OK is enabled only while exactly one item is selected. The editor type comes from the
 		/// group name, not from the type given to createTemplate. Items in General fall back to
-		/// TEXT.
+		/// other.
 		/// </summary>
 		private void lvNew_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -178,28 +178,28 @@ namespace pickle {
 			cmdOK.Enabled = true;
 			templateText = (string)lvNew.SelectedItems[0].Tag;
 			templateName = lvNew.SelectedItems[0].SubItems[2].Text;
-			selectedType = pickle.scite.EditorType.TEXT;
+			selectedType = pickle.scite.EditorType.other;
 
 			if (lvNew.SelectedItems[0].Group.Name == "Gherkin")
-				selectedType = pickle.scite.EditorType.GHERKIN;
+				selectedType = pickle.scite.EditorType.gherkin;
 
 			if (lvNew.SelectedItems[0].Group.Name == "PHP")
-				selectedType = pickle.scite.EditorType.PICKLE;
+				selectedType = pickle.scite.EditorType.php;
 
 			if (lvNew.SelectedItems[0].Group.Name == "HTML")
-				selectedType = pickle.scite.EditorType.HTML;
+				selectedType = pickle.scite.EditorType.hmtl;
 
 			if (lvNew.SelectedItems[0].Group.Name == "JSON")
-				selectedType = pickle.scite.EditorType.JSON;
+				selectedType = pickle.scite.EditorType.json;
 
 			if (lvNew.SelectedItems[0].Group.Name == "YML")
-				selectedType = pickle.scite.EditorType.YML;
+				selectedType = pickle.scite.EditorType.yml;
 
 			if (lvNew.SelectedItems[0].Group.Name == "TestPlans")
-				selectedType = pickle.scite.EditorType.GHERKINRAW;
+				selectedType = pickle.scite.EditorType.testplan;
 
 			if (lvNew.SelectedItems[0].Group.Name == "JavaScript")
-				selectedType = pickle.scite.EditorType.JAVASCRIPT;
+				selectedType = pickle.scite.EditorType.javascript;
 		}
 
 		/// <summary>

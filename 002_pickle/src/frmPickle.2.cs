@@ -194,22 +194,22 @@ namespace pickle
                     //save & save all
                     mnuCloseFile.Enabled = true;
                     mnuSaveAs.Enabled = true;
-                    // Execute, Validate and the snippet commands apply only to Behat-type editors.
+                    // Execute, Validate and the snippet commands apply only to gherkin editors.
                     // Other editor types keep Save As, Print, Spell and Find.
-                    mnuExecute.Enabled = (tab.type == scite.EditorType.Behat);
-                    cmdExecute.Enabled = tab.type == scite.EditorType.Behat;
+                    mnuExecute.Enabled = (tab.type == scite.EditorType.gherkin);
+                    cmdExecute.Enabled = tab.type == scite.EditorType.gherkin;
                     mnuViewCS.Enabled = true;
-                    mnuValidate.Enabled = (tab.type == scite.EditorType.Behat);
-                    cmdValidate.Enabled = (tab.type == scite.EditorType.Behat); ;
+                    mnuValidate.Enabled = (tab.type == scite.EditorType.gherkin);
+                    cmdValidate.Enabled = (tab.type == scite.EditorType.gherkin); ;
                     mnuToolsSpell.Enabled = true;
                     cmdSpell.Enabled = true;
                     mnuPrint.Enabled = true;
                     cmdPrint.Enabled = true;
-                    mnuSnipInsert.Enabled = (tab.type == scite.EditorType.Behat);
-                    mnuSnipManage.Enabled = (tab.type == scite.EditorType.Behat);
-                    cboSnip.Enabled = (tab.type == scite.EditorType.Behat);
-                    cmdSnipInsert.Enabled = (tab.type == scite.EditorType.Behat);
-                    cmdSnipManage.Enabled = (tab.type == scite.EditorType.Behat);
+                    mnuSnipInsert.Enabled = (tab.type == scite.EditorType.gherkin);
+                    mnuSnipManage.Enabled = (tab.type == scite.EditorType.gherkin);
+                    cboSnip.Enabled = (tab.type == scite.EditorType.gherkin);
+                    cmdSnipInsert.Enabled = (tab.type == scite.EditorType.gherkin);
+                    cmdSnipManage.Enabled = (tab.type == scite.EditorType.gherkin);
                     mnuEditFind.Enabled = true;
                     mnuEditReplace.Enabled = true;
                     this.cmdShowFind.Enabled = true;
@@ -509,7 +509,7 @@ namespace pickle
             }
             // Test plans do not open an editor tab. They need an open project, and they are
             // created, saved and shown in the project tree instead.
-            if (fn.selectedType == scite.EditorType.TestPlan)
+            if (fn.selectedType == scite.EditorType.testplan)
             {
                 //need to create a test plan
                 if (project == null)
@@ -526,7 +526,7 @@ namespace pickle
                 this.UpdateProjectDisplay();
                 return;
             }
-            if (fn.selectedType == scite.EditorType.Javascript)
+            if (fn.selectedType == scite.EditorType.javascript)
             {
                 // JavaScript files always start with this fixed header, whatever template text the
                 // dialog returned.
@@ -541,27 +541,27 @@ namespace pickle
             // to Save As.
             newTab.fileName = "";
             newTab.Text = "[New Document]";
-            if (fn.selectedType == scite.EditorType.Behat)
+            if (fn.selectedType == scite.EditorType.gherkin)
             {
                 newTab.Text = "[New Document]";
             }
-            if (fn.selectedType == scite.EditorType.PHP)
+            if (fn.selectedType == scite.EditorType.php)
             {
                 newTab.Text = "[New PHP Document]";
             }
-            if (fn.selectedType == scite.EditorType.HTML)
+            if (fn.selectedType == scite.EditorType.hmtl)
             {
                 newTab.Text = "[New HTML Document]";
             }
-            if (fn.selectedType == scite.EditorType.Json)
+            if (fn.selectedType == scite.EditorType.json)
             {
                 newTab.Text = "[New JSON Document]";
             }
-            if (fn.selectedType == scite.EditorType.Yml)
+            if (fn.selectedType == scite.EditorType.yml)
             {
                 newTab.Text = "[New YML Document]";
             }
-            if (fn.selectedType == scite.EditorType.Javascript)
+            if (fn.selectedType == scite.EditorType.javascript)
             {
                 newTab.Text = "[New JavaScript Document]";
             }
@@ -679,27 +679,27 @@ namespace pickle
                 {
                     sfdMain.FileName = "New Document.txt";
 
-                    if (tab.type == scite.EditorType.Behat)
+                    if (tab.type == scite.EditorType.gherkin)
                     {
                         sfdMain.FileName = "New Test.feature";
                     }
-                    if (tab.type == scite.EditorType.PHP)
+                    if (tab.type == scite.EditorType.php)
                     {
                         sfdMain.FileName = "New Script.php";
                     }
-                    if (tab.type == scite.EditorType.HTML)
+                    if (tab.type == scite.EditorType.hmtl)
                     {
                         sfdMain.FileName = "New Page.html";
                     }
-                    if (tab.type == scite.EditorType.Json)
+                    if (tab.type == scite.EditorType.json)
                     {
                         sfdMain.FileName = "New Data.json";
                     }
-                    if (tab.type == scite.EditorType.Yml)
+                    if (tab.type == scite.EditorType.yml)
                     {
                         sfdMain.FileName = "New Config.yml";
                     }
-                    if (tab.type == scite.EditorType.Javascript)
+                    if (tab.type == scite.EditorType.javascript)
                     {
                         sfdMain.FileName = "New Script.js";
                     }
@@ -711,27 +711,27 @@ namespace pickle
                 // Index 6 is the YML filter, so any type not matched below, such as plain text,
                 // opens on the YML filter.
                 sfdMain.FilterIndex = 6;
-                if (tab.type == scite.EditorType.Behat)
+                if (tab.type == scite.EditorType.gherkin)
                 {
                     sfdMain.FilterIndex = 1;
                 }
-                if (tab.type == scite.EditorType.PHP)
+                if (tab.type == scite.EditorType.php)
                 {
                     sfdMain.FilterIndex = 3;
                 }
-                if (tab.type == scite.EditorType.Javascript)
+                if (tab.type == scite.EditorType.javascript)
                 {
                     sfdMain.FilterIndex = 2;
                 }
-                if (tab.type == scite.EditorType.HTML)
+                if (tab.type == scite.EditorType.hmtl)
                 {
                     sfdMain.FilterIndex = 4;
                 }
-                if (tab.type == scite.EditorType.Json)
+                if (tab.type == scite.EditorType.json)
                 {
                     sfdMain.FilterIndex = 5;
                 }
-                if (tab.type == scite.EditorType.Yml)
+                if (tab.type == scite.EditorType.yml)
                 {
                     sfdMain.FilterIndex = 6;
                 }

@@ -224,9 +224,9 @@ namespace pickle
         private void changeColorScheme(scite.sciteGherkinStyles cs)
         {
             pickle.config.colorScheme = cs;
-            this.mnuViewCSBlue.Checked = (cs == scite.sciteGherkinStyles.blue);
-            this.mnuViewCSDark.Checked = (cs == scite.sciteGherkinStyles.dark);
-            this.mnuViewCSStandard.Checked = (cs == scite.sciteGherkinStyles.standard);
+            this.mnuViewCSBlue.Checked = (cs == scite.sciteGherkinStyles.Blue);
+            this.mnuViewCSDark.Checked = (cs == scite.sciteGherkinStyles.Dark);
+            this.mnuViewCSStandard.Checked = (cs == scite.sciteGherkinStyles.Traditional);
 
             foreach (var child in tabMDI.MdiChildren)
             {
@@ -237,17 +237,17 @@ namespace pickle
 
         private void mnuViewCSStandard_Click(object sender, EventArgs e)
         {
-            changeColorScheme(pickle.scite.sciteGherkinStyles.standard);
+            changeColorScheme(pickle.scite.sciteGherkinStyles.Traditional);
         }
 
         private void mnuViewCSDark_Click(object sender, EventArgs e)
         {
-            changeColorScheme(pickle.scite.sciteGherkinStyles.dark);
+            changeColorScheme(pickle.scite.sciteGherkinStyles.Dark);
         }
 
         private void mnuViewCSBlue_Click(object sender, EventArgs e)
         {
-            changeColorScheme(pickle.scite.sciteGherkinStyles.blue);
+            changeColorScheme(pickle.scite.sciteGherkinStyles.Blue);
         }
 
         private void mnuZoon200_Click(object sender, EventArgs e)

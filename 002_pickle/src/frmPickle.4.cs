@@ -9,6 +9,7 @@ using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms;
 
 using pickleConsole;
+using pickle.core.tools;
 
 namespace pickle
 {

@@ -1,6 +1,7 @@
 namespace pickle
 {
     using ScintillaNET;
+    using pickle.core.tools;
     partial class frmPickle
     {
         /// <summary>
@@ -214,7 +215,11 @@ namespace pickle
                 // can only edit one node at a time
                 return;
             }
-            pickleProjectItem pji = (pickleProjectItem)this.tvProject.SelectedNode.TagObject;
+            DeleteTestPlan((pickleProjectItem)this.tvProject.SelectedNode.TagObject);
+        }
+
+        private void DeleteTestPlan(pickleProjectItem pji)
+        {
             if (pji.fullPath == "$None$")
             {
                 return;
@@ -282,7 +287,7 @@ namespace pickle
 
             pickleProjectItem pjiNode = (pickleProjectItem)this.tvProject.SelectedNode.TagObject;
 
-            if (pjiNode.type == NodeType.featureFile)
+            if (pjiNode.type == NodeType.gherkin)
             {
                 this.ProjectDragFileName = MakePathProjectRelative(pjiNode.fullPath);
                 this.ProjectDragFileType = pjiNode.type;
@@ -380,11 +385,5 @@ namespace pickle
                 System.Windows.Forms.Clipboard.SetText(rep.ExportReportJiraClassicTables());
             }
         }
-
-        public pickleProject project;
-        public string ProjectDragFileName;
-        private Syncfusion.Windows.Forms.Tools.TabbedMDIManager tabMDI;
-        private Syncfusion.Windows.Forms.Tools.TreeViewAdv tvProject;
-        public NodeType ProjectDragFileType;
     }
 }

@@ -10,29 +10,15 @@ using automation = pickle.automation;
 using System.IO;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
-using CefSharp.WinForms;
-using CefSharp;
-using CefSharp.Enums;
 using pickle.scite;
 
 using pickle.automation;
 
 using Newtonsoft.Json.Linq;
-using System.Management;
-using static pickle.core.pickleProject;
-using ZetaHtmlTags;
-using Syncfusion.Windows.Forms.Tools.MetroLand;
 
-using Syncfusion.GridHelperClasses;
-using static Syncfusion.Shared.LicenseSupplier;
-using Syncfusion.PMML;
 using Syncfusion.DocToPDFConverter;
 
-using Syncfusion.Diagram;
 
-using CefSharp.DevTools.Console;
-using NetSpell.Dependents;
-using CefSharp.DevTools.Page;
 
 using pickleConsole;
 using System.Xml.Schema;
@@ -56,7 +42,7 @@ namespace pickle
 
         internal NetSpell.SpellChecker.Spelling spell = new NetSpell.SpellChecker.Spelling();
 
-        public NodeType ProjectDragFileType = core.pickleProject.NodeType.other;
+        public NodeType ProjectDragFileType = NodeType.other;
         public string snipfilterText = "";
         public bool snipshowStatements = true;
         public bool snipshowSnips = true;
@@ -216,7 +202,7 @@ namespace pickle
             // Unknown stays the result when no list contains the extension. Each check below
             // overwrites the result, so if an extension appeared in more than one list, the last
             // matching check would decide.
-            EditorType result = EditorType.Unknown;
+            EditorType result = EditorType.other;
             // The lowercased extension gets a trailing semicolon so it is matched against a
             // semicolon-separated list as a whole entry. For example, "Login.Feature" gives
             // ".feature;", which is found in the Gherkin list, while ".js;" is not found in
@@ -225,31 +211,31 @@ namespace pickle
 
             if (".feature;.cumber;".IndexOf(ext) > -1)
             {
-                result = EditorType.Gherkin;
+                result = EditorType.gherkin;
             }
 
             if (".php;".IndexOf(ext) > -1)
             {
-                result = EditorType.Php;
+                result = EditorType.php;
             }
             if (".html;.htm;".IndexOf(ext) > -1)
             {
-                result = EditorType.Html;
+                result = EditorType.hmtl;
             }
             if (".json;".IndexOf(ext) > -1)
             {
-                result = EditorType.Json;
+                result = EditorType.json;
             }
             if (".yml;".IndexOf(ext) > -1)
             {
-                result = EditorType.Yaml;
+                result = EditorType.yml;
             }
             if (".yml;".IndexOf(ext) > -1)
             {
-                result = EditorType.Yaml;
+                result = EditorType.yml;
             } if (".js;".IndexOf(ext) > -1)
             {
-                result = EditorType.JavaScript;
+                result = EditorType.javascript;
             }
 
             return result;
@@ -396,7 +382,6 @@ namespace pickle
         /// </summary>
         private int ProjResizeBasis = -1;
 
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuFile;
         private System.Windows.Forms.ToolStripMenuItem mnuEdit;

@@ -5,7 +5,6 @@ namespace pickle
     using System.Drawing;
     using System.Windows.Forms;
     using Syncfusion.Windows.Forms.Chart;
-    using Syncfusion.Windows.Forms.Tools;
     using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
     using testPlan = core.testPlan;
     using testCycleUtils = core.testCycleUtils;
@@ -97,7 +96,7 @@ namespace pickle
             InsertRTF("Selenium Driver: ", rtfFonts.emph);
             InsertRTFLine(cycle.config.SeleniumDriverName , rtfFonts.normal);
             // The custom driver name is written only for the Custom target.
-            if (cycle.config.SeleniumTarget == automation.SeleniumTarget.Custom)
+            if (cycle.config.SeleniumTarget == automation.SeleniumTarget.custom)
             {
                 InsertRTF("Selenium Custom Driver: ", rtfFonts.emph);
                 InsertRTFLine(cycle.config.SeleniumCustomDriverName, rtfFonts.normal);
@@ -119,19 +118,19 @@ namespace pickle
             InsertRTFLine("Summary", rtfFonts.h2);
 
             rtfFonts s = rtfFonts.normal;
-            if (cycle.status == core.testStatus.PASS)
+            if (cycle.status == core.testStatus.Passed)
             {
                 s = rtfFonts.pass;
             }
-            if (cycle.status == core.testStatus.WARNING)
+            if (cycle.status == core.testStatus.PassedWithIssues)
             {
                 s = rtfFonts.warning;
             }
-            if (cycle.status == core.testStatus.ERROR)
+            if (cycle.status == core.testStatus.Failed)
             {
                 s = rtfFonts.error;
             }
-            if (cycle.status == core.testStatus.SKIP)
+            if (cycle.status == core.testStatus.Skipped)
             {
                 s = rtfFonts.skip;
             }
@@ -158,19 +157,19 @@ namespace pickle
                     InsertRTFLine("Scenario: " + test.text, rtfFonts.h3);
 
                     s = rtfFonts.normal;
-                    if (test.status == core.testStatus.PASS)
+                    if (test.status == core.testStatus.Passed)
                     {
                         s = rtfFonts.pass;
                     }
-                    if (test.status == core.testStatus.WARNING)
+                    if (test.status == core.testStatus.PassedWithIssues)
                     {
                         s = rtfFonts.warning;
                     }
-                    if (test.status == core.testStatus.ERROR)
+                    if (test.status == core.testStatus.Failed)
                     {
                         s = rtfFonts.error;
                     }
-                    if (test.status == core.testStatus.SKIP)
+                    if (test.status == core.testStatus.Skipped)
                     {
                         s = rtfFonts.skip;
                     }
@@ -180,19 +179,19 @@ namespace pickle
                     foreach (core.testStep step in test.testSteps)
                     {
                         s = rtfFonts.normal;
-                        if (step.status == core.testStatus.PASS)
+                        if (step.status == core.testStatus.Passed)
                         {
                             s = rtfFonts.pass;
                         }
-                        if (step.status == core.testStatus.WARNING)
+                        if (step.status == core.testStatus.PassedWithIssues)
                         {
                             s = rtfFonts.warning;
                         }
-                        if (step.status == core.testStatus.ERROR)
+                        if (step.status == core.testStatus.Failed)
                         {
                             s = rtfFonts.error;
                         }
-                        if (step.status == core.testStatus.SKIP)
+                        if (step.status == core.testStatus.Skipped)
                         {
                             s = rtfFonts.skip;
                         }
@@ -270,19 +269,19 @@ namespace pickle
             
             res += InsertTxtLine("Summary", rtfFonts.h2, format);
             rtfFonts fmt = rtfFonts.normal;
-            if (cycle.status == core.testStatus.PASS)
+            if (cycle.status == core.testStatus.Passed)
             {
                 fmt = rtfFonts.pass;
             }
-            if (cycle.status == core.testStatus.WARNING)
+            if (cycle.status == core.testStatus.PassedWithIssues)
             {
                 fmt = rtfFonts.warning;
             }
-            if (cycle.status == core.testStatus.ERROR)
+            if (cycle.status == core.testStatus.Failed)
             {
                 fmt = rtfFonts.error;
             }
-            if (cycle.status == core.testStatus.SKIP)
+            if (cycle.status == core.testStatus.Skipped)
             {
                 fmt = rtfFonts.skip;
             }
@@ -307,19 +306,19 @@ namespace pickle
                     res += InsertTxtLine("Scenario: " + test.text, rtfFonts.h3, format);
 
                     fmt = rtfFonts.normal;
-                    if (test.status == core.testStatus.PASS)
+                    if (test.status == core.testStatus.Passed)
                     {
                         fmt = rtfFonts.pass;
                     }
-                    if (test.status == core.testStatus.WARNING)
+                    if (test.status == core.testStatus.PassedWithIssues)
                     {
                         fmt = rtfFonts.warning;
                     }
-                    if (test.status == core.testStatus.ERROR)
+                    if (test.status == core.testStatus.Failed)
                     {
                         fmt = rtfFonts.error;
                     }
-                    if (test.status == core.testStatus.SKIP)
+                    if (test.status == core.testStatus.Skipped)
                     {
                         fmt = rtfFonts.skip;
                     }
@@ -329,19 +328,19 @@ namespace pickle
                     foreach (core.testStep step in test.testSteps)
                     {
                         fmt = rtfFonts.normal;
-                        if (step.status == core.testStatus.PASS)
+                        if (step.status == core.testStatus.Passed)
                         {
                             fmt = rtfFonts.pass;
                         }
-                        if (step.status == core.testStatus.WARNING)
+                        if (step.status == core.testStatus.PassedWithIssues)
                         {
                             fmt = rtfFonts.warning;
                         }
-                        if (step.status == core.testStatus.ERROR)
+                        if (step.status == core.testStatus.Failed)
                         {
                             fmt = rtfFonts.error;
                         }
-                        if (step.status == core.testStatus.SKIP)
+                        if (step.status == core.testStatus.Skipped)
                         {
                             fmt = rtfFonts.skip;
                         }
@@ -397,19 +396,19 @@ namespace pickle
             // Any status not matched below stays black. Every colour opened here is closed with
             // "{color}" after the status text.
             var fmt = @"{color: black}";
-            if (cycle.status == core.testStatus.PASS)
+            if (cycle.status == core.testStatus.Passed)
             {
                 fmt = @"{color: green}";
             }
-            if (cycle.status == core.testStatus.WARNING)
+            if (cycle.status == core.testStatus.PassedWithIssues)
             {
                 fmt = @"{color: orange}";
             }
-            if (cycle.status == core.testStatus.ERROR)
+            if (cycle.status == core.testStatus.Failed)
             {
                 fmt =  fmt = @"{color: red}";
             }
-            if (cycle.status == core.testStatus.SKIP)
+            if (cycle.status == core.testStatus.Skipped)
             {
                 fmt =  fmt = @"{color: blue}";
             }
@@ -436,19 +435,19 @@ namespace pickle
                     res += @"h3. Scenario: " + JiraSafe(test.text) + nl1;
 
                      fmt = @"{color: black}";
-                    if (test.status == core.testStatus.PASS)
+                    if (test.status == core.testStatus.Passed)
                     {
                         fmt = @"{color: green}";
                     }
-                    if (test.status == core.testStatus.WARNING)
+                    if (test.status == core.testStatus.PassedWithIssues)
                     {
                         fmt = @"{color: orange}";
                     }
-                    if (test.status == core.testStatus.ERROR)
+                    if (test.status == core.testStatus.Failed)
                     {
                         fmt =  fmt = @"{color: red}";
                     }
-                    if (test.status == core.testStatus.SKIP)
+                    if (test.status == core.testStatus.Skipped)
                     {
                         fmt =  fmt = @"{color: blue}";
                     }
@@ -460,19 +459,19 @@ namespace pickle
                     foreach (core.testStep step in test.testSteps)
                     {
                          fmt =  @"{color: black}";
-                        if (step.status == core.testStatus.PASS)
+                        if (step.status == core.testStatus.Passed)
                         {
                             fmt = @"{color: green}";
                         }
-                        if (step.status == core.testStatus.WARNING)
+                        if (step.status == core.testStatus.PassedWithIssues)
                         {
                             fmt = @"{color: orange}";
                         }
-                        if (step.status == core.testStatus.ERROR)
+                        if (step.status == core.testStatus.Failed)
                         {
                             fmt =  fmt = @"{color: red}";
                         }
-                        if (step.status == core.testStatus.SKIP)
+                        if (step.status == core.testStatus.Skipped)
                         {
                             fmt =  fmt = @"{color: blue}";
                         }
@@ -565,19 +564,19 @@ namespace pickle
 
             res += @"h2. Summary" + nl1;
             var fmt = @"{color: black}";
-            if (cycle.status == core.testStatus.PASS)
+            if (cycle.status == core.testStatus.Passed)
             {
                 fmt = @"{color: green}";
             }
-            if (cycle.status == core.testStatus.WARNING)
+            if (cycle.status == core.testStatus.PassedWithIssues)
             {
                 fmt = @"{color: orange}";
             }
-            if (cycle.status == core.testStatus.ERROR)
+            if (cycle.status == core.testStatus.Failed)
             {
                 fmt = fmt = @"{color: red}";
             }
-            if (cycle.status == core.testStatus.SKIP)
+            if (cycle.status == core.testStatus.Skipped)
             {
                 fmt = fmt = @"{color: blue}";
             }
@@ -607,19 +606,19 @@ namespace pickle
                     res += @"h3. Scenario: " + JiraSafe(test.text) + nl1;
 
                     fmt = @"{color: black}";
-                    if (test.status == core.testStatus.PASS)
+                    if (test.status == core.testStatus.Passed)
                     {
                         fmt = @"{color: green}";
                     }
-                    if (test.status == core.testStatus.WARNING)
+                    if (test.status == core.testStatus.PassedWithIssues)
                     {
                         fmt = @"{color: orange}";
                     }
-                    if (test.status == core.testStatus.ERROR)
+                    if (test.status == core.testStatus.Failed)
                     {
                         fmt = fmt = @"{color: red}";
                     }
-                    if (test.status == core.testStatus.SKIP)
+                    if (test.status == core.testStatus.Skipped)
                     {
                         fmt = fmt = @"{color: blue}";
                     }
@@ -636,19 +635,19 @@ namespace pickle
                     foreach (core.testStep step in test.testSteps)
                     {
                         fmt = @"{color: black}";
-                        if (step.status == core.testStatus.PASS)
+                        if (step.status == core.testStatus.Passed)
                         {
                             fmt = @"{color: green}";
                         }
-                        if (step.status == core.testStatus.WARNING)
+                        if (step.status == core.testStatus.PassedWithIssues)
                         {
                             fmt = @"{color: orange}";
                         }
-                        if (step.status == core.testStatus.ERROR)
+                        if (step.status == core.testStatus.Failed)
                         {
                             fmt = fmt = @"{color: red}";
                         }
-                        if (step.status == core.testStatus.SKIP)
+                        if (step.status == core.testStatus.Skipped)
                         {
                             fmt = fmt = @"{color: blue}";
                         }
@@ -823,9 +822,9 @@ namespace pickle
             failPoint.Text = "Failed";
             skipPoint.Text = "Skipped";
 
-            passPoint.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.PASS);
-            failPoint.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.ERROR);
-            skipPoint.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.SKIP);
+            passPoint.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.Passed);
+            failPoint.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.Failed);
+            skipPoint.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.Skipped);
 
             // x is not reset for each script, so scenario labels stay unique across the whole
             // plan. Example: "Scenario #1:7" is the seventh scenario overall, not the seventh in

@@ -193,7 +193,8 @@ namespace pickle.core
         AutoWeb = 1,
         AutoDesktop = 2,
         Calculated = 3,
-        Input = 4
+        Input = 4,
+        AUTOMATIC = 5
     }
 
     #endregion

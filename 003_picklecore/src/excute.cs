@@ -33,9 +33,13 @@ namespace pickle.core
             {
                 return status.userCancelConfig;
             }
-            // Records the driver picked in the dialog so that the plan below uses it.
-            tc.config.SeleniumDriverName = tc.driver.DriverType.ToString();
-            tc.config.SeleniumCustomDriverName = "";
+            // Records the driver picked in the dialog so that the plan below uses it. With no
+            // driver found the run goes on without a browser.
+            if (tc.driver != null)
+            {
+                tc.config.SeleniumDriverName = tc.driver.DriverType.ToString();
+                tc.config.SeleniumCustomDriverName = "";
+            }
             return ExecuteWithoutConfig(parent, tc, driverPath);
         }
 
@@ -72,7 +76,7 @@ namespace pickle.core
                 {
                     if (driver.DriverType == target)
                     {
-                        if ((driver.DriverType != SeleniumTarget.Custom) || driver.name == CustomDriverName)
+                        if ((driver.DriverType != SeleniumTarget.custom) || driver.name == CustomDriverName)
                         {
                             rs.cycle.driver = driver;
                         }

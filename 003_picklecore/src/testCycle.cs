@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using pickle.automation.driverUtils;
+using static pickle.automation.driverUtils;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -11,6 +11,7 @@ using System.Text.RegularExpressions;
 using System.Reflection;
 using System.Net;
 using System.IO;
+using Gherkin.Ast;
 
 
 namespace pickle.core
@@ -57,6 +58,113 @@ namespace pickle.core
         }
         
         public DynamicTestData dynamicData = new DynamicTestData();
+
+        public testCycle() { }
+
+        /// <summary>
+        /// Builds the cycle from the parsed script: one case per scenario and per examples row of
+        /// an outline, each starting with the background steps. Steps keep their keyword, which
+        /// the statement patterns match on. #define: and #protect: comments above the first
+        /// scenario hold for every case, later ones for the scenario they stand in. An
+        /// #instruction: comment goes to the step below it. A null document (the parse failed)
+        /// gives an empty cycle.
+        /// </summary>
+        public testCycle(GherkinDocument doc, string script)
+        {
+            pRaw = script;
+            Filter = "";
+            if (doc == null || doc.Feature == null) { return; }
+
+            text = doc.Feature.Name;
+            userDescription = doc.Feature.Description ?? "";
+            globalTags = doc.Feature.Tags.Select(t => t.Name).ToList();
+
+            List<ScenarioDefinition> children = doc.Feature.Children.ToList();
+            List<Step> background = children.OfType<Background>().SelectMany(b => b.Steps).ToList();
+            List<ScenarioDefinition> scenarios = children.Where(c => !(c is Background)).ToList();
+            List<Comment> comments = doc.Comments.ToList();
+
+            // Each instruction belongs to the first step on a later line.
+            List<int> stepLines = children.SelectMany(c => c.Steps).Select(s => s.Location.Line).ToList();
+            Dictionary<int, List<string>> instructions = new Dictionary<int, List<string>>();
+            foreach (Comment c in comments)
+            {
+                string cmt = c.Text.Trim();
+                if (!cmt.ToLower().StartsWith("#instruction:")) { continue; }
+                int line = stepLines.Where(l => l > c.Location.Line).DefaultIfEmpty(-1).Min();
+                if (!instructions.ContainsKey(line)) { instructions[line] = new List<string>(); }
+                instructions[line].Add(cmt.Substring(13).Trim());
+            }
+
+            for (int i = 0; i < scenarios.Count; i++)
+            {
+                ScenarioDefinition sc = scenarios[i];
+                int nextLine = (i + 1 < scenarios.Count) ? scenarios[i + 1].Location.Line : int.MaxValue;
+                List<string> tags = new List<string>(globalTags);
+                tags.AddRange(((IHasTags)sc).Tags.Select(t => t.Name));
+
+                // A scenario gives one case with no placeholders to fill; an outline one per row.
+                List<Dictionary<string, string>> rows = new List<Dictionary<string, string>>();
+                List<List<string>> rowTags = new List<List<string>>();
+                if (sc is ScenarioOutline)
+                {
+                    foreach (Examples ex in ((ScenarioOutline)sc).Examples)
+                    {
+                        if (ex.TableHeader == null) { continue; }
+                        List<string> header = ex.TableHeader.Cells.Select(h => h.Value).ToList();
+                        foreach (TableRow row in ex.TableBody)
+                        {
+                            List<string> cells = row.Cells.Select(v => v.Value).ToList();
+                            rows.Add(header.Select((h, n) => new { h, v = cells[n] }).ToDictionary(x => x.h, x => x.v));
+                            rowTags.Add(ex.Tags.Select(t => t.Name).ToList());
+                        }
+                    }
+                }
+                else
+                {
+                    rows.Add(new Dictionary<string, string>());
+                    rowTags.Add(new List<string>());
+                }
+
+                for (int r = 0; r < rows.Count; r++)
+                {
+                    Dictionary<string, string> values = rows[r];
+                    Func<string, string> fill = str => values.Aggregate(str, (acc, kv) => acc.Replace("<" + kv.Key + ">", kv.Value));
+                    Func<Step, bool, testStep> makeStep = (s, isBackground) =>
+                    {
+                        testStep ts = new testStep(fill(s.Keyword + s.Text), s.Location.Line - 1, isBackground);
+                        if (instructions.ContainsKey(s.Location.Line))
+                        {
+                            ts.instruction.AddRange(instructions[s.Location.Line]);
+                            HasPickleInstructions = true;
+                        }
+                        return ts;
+                    };
+
+                    testCase tc = new testCase(fill(sc.Name));
+                    tc.textLine = sc.Location.Line - 1;
+                    tc.tags = string.Join(" ", tags.Concat(rowTags[r]).Distinct());
+                    foreach (Comment c in comments)
+                    {
+                        if (c.Location.Line < nextLine && (c.Location.Line < scenarios[0].Location.Line || c.Location.Line > sc.Location.Line))
+                        {
+                            tc.preDefinedData.ProcessComment(c.Text.Trim());
+                        }
+                    }
+                    tc.testSteps.AddRange(background.Select(s => makeStep(s, true)));
+                    tc.testSteps.AddRange(sc.Steps.Select(s => makeStep(s, false)));
+                    testCases.Add(tc);
+
+                    foreach (string t in tc.tags.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        if (!this.tags.Contains(t)) { this.tags.Add(t); }
+                    }
+                }
+            }
+
+            CaseCount = testCases.Count;
+            StepCount = testCases.Sum(c => c.testSteps.Count);
+        }
         /// <summary>
         /// Hides the values of protected variables once the script has been parsed. In debug mode
         /// nothing is masked, so real values stay visible in step text, notes and reports. The mask

@@ -471,7 +471,7 @@ namespace pickle.core
 
 			if (ChildScripts.Count() == 1)
 			{
-				if (ChildScripts[0].rule != testPlanScriptRules.Anytime)
+				if (ChildScripts[0].rule != testPlanScriptRules.None)
 				{
 					AddDebug("Only one child script and it has a condition Script may stop here.", testPlanScriptCompileStatus.Warning);
 				}
@@ -485,7 +485,7 @@ namespace pickle.core
 				int ruleCountFailOnly = 0;
 				foreach (var ChildScript in ChildScripts)
 				{
-					if (ChildScript.rule == testPlanScriptRules.Anytime) { ruleCountAlways++; }
+					if (ChildScript.rule == testPlanScriptRules.None) { ruleCountAlways++; }
 					if (ChildScript.rule == testPlanScriptRules.PassOnly) { ruleCountPassOnly++; }
 					if (ChildScript.rule == testPlanScriptRules.FailOnly) { ruleCountFailOnly++; }
 				}

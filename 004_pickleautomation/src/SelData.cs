@@ -32,7 +32,8 @@ namespace pickle.automation
     public enum AutomationType
     {
         Selenium,
-        Desktop
+        Desktop,
+        Undefined
     }
     /// <summary>
     /// One lookup method per member, presumably matched to Selenium's By locators.

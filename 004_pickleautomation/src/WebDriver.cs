@@ -192,6 +192,8 @@ namespace pickle.automation
                         options.AddArgument("--disable-web-security");
                     }
                     pdriver = new ChromeDriver(pDriverPath, options);
+                    // Selenium 3 maps no log command for W3C sessions; chromedriver serves the performance log here.
+                    ((OpenQA.Selenium.Remote.ICommandExecutor)typeof(RemoteWebDriver).GetProperty("CommandExecutor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pdriver)).CommandInfoRepository.TryAddCommand(DriverCommand.GetLog, new CommandInfo(CommandInfo.PostCommand, "/session/{sessionId}/se/log"));
                 }
                 catch (Exception)
                 {

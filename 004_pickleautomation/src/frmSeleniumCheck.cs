@@ -23,6 +23,10 @@ namespace pickle.automation {
         /// path.
         /// </summary>
         public string DriverPath = "";
+        /// <summary>
+        /// The page the Selenium check opens and reads; its title must hold "pickle automation unit test".
+        /// </summary>
+        public string TestPageURL = "http://testpages.example/unittest/AutomUnitTest.html";
 
         public frmSeleniumCheck() {
             InitializeComponent();
@@ -31,7 +35,7 @@ namespace pickle.automation {
         private void FrmSeleniumCheck_Load(object sender, EventArgs e) {
 
             foreach (driverUtils.automDriver drv in driverUtils.GetAvailableDrivers(DriverPath)) {
-                if (drv.AutomationType == EngineTarget.SELENIUM) {
+                if (drv.AutomationType == AutomationType.Selenium) {
                     imlIcons.Images.Add(drv.Icon);
                     // The icon was just added, so its index is Count - 1.
                     ListViewItem itm = new ListViewItem(drv.name, imlIcons.Images.Count - 1);
@@ -406,7 +410,7 @@ namespace pickle.automation {
 
 
 
-                        WebDriver selDrv = new WebDriver(drv, DriverPath, "http://testpages.example/unittest/AutomUnitTest.html", 20, true, false);
+                        WebDriver selDrv = new WebDriver(drv, DriverPath, TestPageURL, 20, true, false);
                         if (selDrv.isInit) {
                             log.Add(new SelChecklogEntry() { Text = "Driver Initialised", SubItem = true, Busy = false, success = true });
                         } else {
@@ -416,7 +420,7 @@ namespace pickle.automation {
                         rgProg.Value = progressOffset + (int)(15 * increment);
                             UpdateConsole();
 
-                        automationStatus status = selDrv.NavigateTo("http://testpages.example/unittest/AutomUnitTest.html");
+                        automationStatus status = selDrv.NavigateTo(TestPageURL);
                         if (status.success) {
                             log.Add(new SelChecklogEntry() { Text = "Opened Page", SubItem = true, Busy = false, success = true });
                             UpdateConsole();
@@ -557,7 +561,7 @@ namespace pickle.automation {
 
         private void HtmlCons_KeyUp(object sender, KeyEventArgs e) {
             // Ctrl+C in the log copies it in HTML clipboard format.
-            if (e.Control && e.KeyCode == Keys.C) {
+            if (e.Control && e.KeyCode == System.Windows.Forms.Keys.C) {
                 MnuCopyHtml_Click(sender, null);
                 e.Handled = true;
             }

@@ -61,7 +61,7 @@ namespace pickle.automation
             {
                 // Success means only that the script returned a non-null value; a null return is
                 // reported as failure.
-                if (pDriver.RunJavaScript<object>("return syn.type(arguments[0],arguments[1]);", new object[] { pEle, SynTypeText }) != null)
+                if (pDriver.RunJavaScript<object>("return !!syn.type(arguments[0],arguments[1]);", new object[] { pEle, SynTypeText }) != null)
                     return new automationStatus()
                     {
                         success = true,
@@ -84,7 +84,7 @@ namespace pickle.automation
         {
             if (initSynJS())
             {
-                if (pDriver.RunJavaScript<object>("return syn.click(arguments[0]);", new object[] { pEle }) != null)
+                if (pDriver.RunJavaScript<object>("return !!syn.click(arguments[0]);", new object[] { pEle }) != null)
                     return new automationStatus()
                     {
                         success = true,
@@ -108,7 +108,7 @@ namespace pickle.automation
         {
             if (initSynJS())
             {
-                if (pDriver.RunJavaScript<object>("return syn.dblclick(arguments[0]);", new object[] { pEle }) != null)
+                if (pDriver.RunJavaScript<object>("return !!syn.dblclick(arguments[0]);", new object[] { pEle }) != null)
                     return new automationStatus()
                     {
                         success = true,
@@ -146,7 +146,7 @@ namespace pickle.automation
            
             // Coordinates go into the script text as integer literals. The command is built before
             // initialising so the failure message can include it.
-            string com = "return syn.drag({from:{pageX:" + startX.ToString() + " , pageY:" + startY.ToString() + "},to:{pageX:" + dropX.ToString() + " , pageY:" + dropY.ToString() + "}});";
+            string com = "return !!syn.drag(arguments[0],{from:{pageX:" + startX.ToString() + " , pageY:" + startY.ToString() + "},to:{pageX:" + dropX.ToString() + " , pageY:" + dropY.ToString() + "}});";
             if (initSynJS())
             {
                 if (pDriver.RunJavaScript<object>(com, new object[] { pEle }) != null)

@@ -1210,7 +1210,7 @@ namespace pickle.automation
 			try
 			{
 				// Class : https://www.w3.org/TR/selectors-4/#class-html
-				if (target == elementSearchTarget.className)
+				if (target == elementSearchTarget.ClassName)
 					foundElement = pWE.FindElement(By.ClassName(match));
 				// use particular css selector : https://www.w3.org/TR/selectors-4/#structural-pseudos
 				if (target == elementSearchTarget.CssSelector)
@@ -1253,7 +1253,7 @@ namespace pickle.automation
 			try
 			{
 				// Class : https://www.w3.org/TR/selectors-4/#class-html
-				if (target == elementSearchTarget.className)
+				if (target == elementSearchTarget.ClassName)
 					foundElement = pWE.FindElements(By.ClassName(match));
 				// use particular css selector : https://www.w3.org/TR/selectors-4/#structural-pseudos
 				if (target == elementSearchTarget.CssSelector)

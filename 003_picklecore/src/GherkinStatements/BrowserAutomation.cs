@@ -1496,7 +1496,7 @@ namespace pickle.core.GherkinStatements
                 int index = Convert.ToInt32(matches[0].Groups[1].Value);
                 String ssvalue = matches[0].Groups[2].Value;
 
-                var msg = autom.GetElement("/html/body/*[" + index.ToString() + "]", elementSearchTarget.Xpath);
+                var msg = autom.GetElement("/html/body/*[" + index.ToString() + "]", elementSearchTarget.xPath);
                 if (msg.success == false)
                     return new GherkinStatementResult() { success = false, matched = true, message = "Could find the element with index '" + index.ToString() + "'", ExecuteVia = ExecutionMethod.AutoWeb };
                 var xvalue = msg.webElement.GetValue<string>();
@@ -1531,7 +1531,7 @@ namespace pickle.core.GherkinStatements
                 int index = Convert.ToInt32(matches[0].Groups[1].Value);
                 String ssvalue = matches[0].Groups[2].Value;
 
-                var msg = autom.GetElement("/html/body/*[" + index.ToString() + "]", elementSearchTarget.Xpath);
+                var msg = autom.GetElement("/html/body/*[" + index.ToString() + "]", elementSearchTarget.xPath);
                 if (msg.success == false)
                     return new GherkinStatementResult() { success = false, matched = true, message = "Could find the element with index '" + index.ToString() + "'", ExecuteVia = ExecutionMethod.AutoWeb };
                 var xvalue = msg.webElement.GetValue<string>();

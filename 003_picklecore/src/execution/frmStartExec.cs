@@ -55,7 +55,7 @@ namespace pickle.core.execution
             }
             else
             {
-                var driver = automation.driverUtils.GetDriverFromTarget(pTC.config.SeleniumTarget, pTC.config.SeleniumDriverName, DriverPath);
+                var driver = automation.driverUtils.GetDriverFromTarget(pTC.config.SeleniumTarget, pTC.config.SeleniumCustomDriverName, DriverPath);
                 if (driver != null)
                 {
                     // we found the given driver

@@ -116,7 +116,7 @@ namespace pickle.scite
         public static void sciteSetColorScheme(EditorType syntaxType, Scintilla scite, sciteGherkinStyles style)
         {
             // decide what color scheme we are using
-            if (style == sciteGherkinStyles.VS2005)
+            if (style == sciteGherkinStyles.Traditional)
             {
                 scite.Styles[Style.BraceLight].ForeColor = System.Drawing.Color.Crimson;   // set top style 
                 scite.Styles[Style.BraceLight].Italic = true;
@@ -837,6 +837,17 @@ namespace pickle.scite
             words = Regex.Split(blocks ?? string.Empty, @"\s+")
                 .Where(l => !string.IsNullOrEmpty(l));
             this.blocks = new HashSet<string>(words);
+        }
+    }
+
+    /// <summary>
+    /// Lexes gherkin feature text: the yml/gherkin lexer above, with the keywords and block words
+    /// it is given.
+    /// </summary>
+    public class CucumberLexer : YMLLexer
+    {
+        public CucumberLexer(string keywords, string blocks) : base(keywords, blocks)
+        {
         }
     }
 

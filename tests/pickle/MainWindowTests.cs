@@ -1,0 +1,145 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace pickle.Tests.pickle
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void StartShowsTheVersionRecentFilesAndProjectsSnippetsTheNewsAndTheCommandLineFile()
+        {
+            string recent = PickleUi.TempFile("recent.feature", "Feature: Recent\r\n");
+            config.addRecentFile(recent);
+            config.addRecentProject(new pickleProject(Path.GetDirectoryName(recent)) { name = "Recent Project" });
+            PickleUi.Run(ui =>
+            {
+                Assert.Equal("Version 1.0.0.0", PickleUi.Get<Label>(ui.Main, "lblVersion").Text);
+                Assert.Contains(PickleUi.Get<ToolStripMenuItem>(ui.Main, "mnuRecent").DropDownItems.Cast<ToolStripItem>(), i => (string)i.Tag == recent);
+                var project = PickleUi.Get<ToolStripMenuItem>(ui.Main, "mnuFileProjectRecent1");
+                Assert.Equal("Recent Project", project.Text);
+                Assert.Equal(Path.GetDirectoryName(recent), project.Tag);
+                var snippets = PickleUi.Get<ToolStripDropDownButton>(ui.Main, "cboSnip").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text);
+                Assert.Equal(config.snippets.Select(s => s.name), snippets);
+                Assert.Contains("Scenario Outline", snippets);
+                Assert.Contains(ui.Main.MdiChildren, f => f is frmBrowse && f.Text == "News");
+                // The first argument the program was started with is opened: here, the test assembly.
+                string argument = Environment.GetCommandLineArgs()[1];
+                Assert.Contains(ui.Main.MdiChildren, f => f is frmGherkinEditor && ((frmGherkinEditor)f).fileName == argument);
+            });
+        }
+
+        [Fact]
+        public void NewOpensAnEditorForEachTemplate()
+        {
+            PickleUi.Run(ui =>
+            {
+                ListViewItem[] templates = null;
+                ui.Answer(f => { templates = PickleUi.Get<ListView>(f, "lvNew").Items.Cast<ListViewItem>().ToArray(); f.DialogResult = DialogResult.Cancel; });
+                ui.Click("mnuNew");
+                Assert.Equal(14, templates.Length);
+                for (int i = 0; i < templates.Length; i++)
+                {
+                    int index = i;
+                    ui.Answer(f => { PickleUi.Get<ListView>(f, "lvNew").Items[index].Selected = true; f.DialogResult = DialogResult.OK; });
+                    if (templates[i].Group.Name == "TestPlans")
+                    {
+                        // A test plan needs an open project.
+                        ui.Answer(DialogResult.OK);
+                        ui.Click("mnuNew");
+                        Assert.Equal("Create Test Plan", ui.Dialogs.Last());
+                        continue;
+                    }
+                    ui.Click("mnuNew");
+                    var editor = ui.Editor;
+                    Assert.True(editor.dirty);
+                    Assert.Equal("", editor.fileName);
+                    if (templates[i].Group.Name == "JavaScript")
+                    {
+                        Assert.Equal(scite.EditorType.javascript, editor.type);
+                        Assert.Equal("//New Javascript File\r\n", editor.document);
+                    }
+                    else
+                    {
+                        Assert.Equal((string)templates[i].Tag, editor.document);
+                    }
+                }
+                var gherkin = templates.First(t => t.SubItems[2].Text == "blankGherkin");
+                Assert.StartsWith("Feature:", (string)gherkin.Tag);
+                Assert.Contains(ui.Main.MdiChildren.OfType<frmGherkinEditor>(), e => e.type == scite.EditorType.gherkin && e.document == (string)gherkin.Tag);
+                Assert.Contains(ui.Main.MdiChildren.OfType<frmGherkinEditor>(), e => e.type == scite.EditorType.php && e.document.StartsWith("<?php"));
+            });
+        }
+
+        [Fact]
+        public void OpenFromTheMenuAndTheRecentListSaveWithABackupAndSaveAs()
+        {
+            string path = PickleUi.TempFile("open.feature", "Feature: Open\r\n");
+            string copy = Path.Combine(Path.GetDirectoryName(path), "copy.feature");
+            PickleUi.Run(ui =>
+            {
+                ui.AnswerFile(path);
+                ui.Click("mnuOpen");
+                var editor = ui.Editor;
+                Assert.Equal(path, editor.fileName);
+                Assert.Equal("Feature: Open\r\n", editor.document);
+                Assert.False(editor.dirty);
+
+                editor.documentInsertText(editor.document.Length, "  Scenario: Saved\r\n");
+                ui.Click("mnuSave");
+                Assert.Equal("Feature: Open\r\n  Scenario: Saved\r\n", File.ReadAllText(path));
+                Assert.Equal("Feature: Open\r\n", File.ReadAllText(path + ".bak"));
+                Assert.False(editor.dirty);
+
+                ui.AnswerFile(copy);
+                ui.Click("mnuSaveAs");
+                Assert.Equal(copy, editor.fileName);
+                Assert.Equal("copy.feature", editor.Text);
+                Assert.Equal(File.ReadAllText(path), File.ReadAllText(copy));
+
+                // Closed, then opened again from the recent list.
+                ui.Click("mnuCloseFile");
+                Assert.Empty(ui.Main.MdiChildren.OfType<frmGherkinEditor>().Where(e => e.fileName == copy));
+                PickleUi.Get<ToolStripMenuItem>(ui.Main, "mnuRecent").DropDownItems.Cast<ToolStripItem>().First(i => (string)i.Tag == copy).PerformClick();
+                Assert.Equal(copy, ui.Editor.fileName);
+            });
+        }
+
+        [Fact]
+        public void ClosingAnUnsavedFileAsksFirst()
+        {
+            string path = PickleUi.TempFile("close.feature", "Feature: Close\r\n");
+            PickleUi.Run(ui =>
+            {
+                var editor = ui.Open(path);
+                editor.documentInsertText(0, "# changed\r\n");
+                ui.Answer(DialogResult.Cancel);
+                ui.Click("mnuCloseFile");
+                Assert.Equal("Close Script", ui.Dialogs.Last());
+                Assert.Contains(editor, ui.Main.MdiChildren);
+
+                ui.Answer(DialogResult.No);
+                ui.Click("mnuCloseFile");
+                Assert.DoesNotContain(editor, ui.Main.MdiChildren);
+                Assert.Equal("Feature: Close\r\n", File.ReadAllText(path));
+            });
+        }
+
+        [Fact]
+        public void AReportFileOpensItsResults()
+        {
+            var plan = new core.testPlan { Name = "Run" };
+            var report = PickleUi.TempFile("run1.PickleRep", "");
+            Assert.True(core.testPlanFileMgr.Save(report, plan));
+            PickleUi.Run(ui =>
+            {
+                PickleUi.Call(ui.Main, "openFile", report);
+                var results = ui.Child<frmResults>();
+                Assert.NotNull(results);
+                Assert.Equal("run1", results.testplan.Name);
+            });
+        }
+    }
+}
