@@ -25,8 +25,9 @@ namespace pickle.automation {
         public string DriverPath = "";
         /// <summary>
         /// The page the Selenium check opens and reads; its title must hold "pickle automation unit test".
+        /// The TestPageURL setting under pickle's settings key points it elsewhere.
         /// </summary>
-        public string TestPageURL = "http://testpages.example/unittest/AutomUnitTest.html";
+        public string TestPageURL = (string)Registry.GetValue("HKEY_CURRENT_USER\\Software\\pelmelia-net\\pickle", "TestPageURL", null) ?? "http://testpages.example/unittest/AutomUnitTest.html";
 
         public frmSeleniumCheck() {
             InitializeComponent();

@@ -32,7 +32,6 @@ namespace ScintillaNET
         private readonly Dictionary<int, Label> notes = new Dictionary<int, Label>();
         private int zoom;
         private Lexer lexer;
-        private WhitespaceMode viewWhitespace;
 
         public Style[] Styles { get; } = new Style[256];
         public Marker[] Markers { get; } = new Marker[32];
@@ -82,9 +81,7 @@ namespace ScintillaNET
             box.Resize += (s, e) => Scrolled(0);
             box.KeyDown += BoxKeyDown;
             box.KeyPress += (s, e) => OnKeyPress(e);
-            box.KeyUp += (s, e) => OnKeyUp(e);
             box.MouseDown += (s, e) => OnMouseDown(e);
-            box.MouseUp += (s, e) => OnMouseUp(e);
             box.Click += (s, e) => OnClick(e);
             box.LostFocus += (s, e) => OnLostFocus(e);
             gutter.Paint += GutterPaint;
@@ -580,7 +577,7 @@ namespace ScintillaNET
 
         // Shown only by the real control; kept so that the settings read back.
         public bool ViewEol { get; set; }
-        public WhitespaceMode ViewWhitespace { get { return viewWhitespace; } set { viewWhitespace = value; } }
+        public WhitespaceMode ViewWhitespace { get; set; }
         public int WhitespaceSize { get; set; }
         public void SetWhitespaceForeColor(bool use, Color color) { }
 

@@ -17,7 +17,7 @@ namespace ScintillaNET
     public enum MarkerSymbol { LeftRect, BoxPlus, BoxMinus, BoxPlusConnected, BoxMinusConnected, VLine, LCorner, TCorner }
 
     [Flags]
-    public enum UpdateChange { Content = 1, Selection = 2, VScroll = 4, HScroll = 8 }
+    public enum UpdateChange { Selection = 2, VScroll = 4, HScroll = 8 }
 
     public class ModificationEventArgs : EventArgs
     {

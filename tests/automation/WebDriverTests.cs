@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using System.Threading;
 using pickle.automation;
 using Xunit;
@@ -17,6 +19,32 @@ namespace pickle.Tests.automation
                 Assert.Equal(AutomationType.Selenium, chrome.AutomationType);
                 Assert.NotNull(chrome.Icon);
             }
+        }
+
+        [Fact]
+        public void DriverScanListsCustomConfigsSkipsBrokenOnesAndFallsBackToTheFirstDriver()
+        {
+            using (var site = new TestSite())
+            {
+                File.WriteAllText(Path.Combine(site.DriverFolder, "grid.json"), "{\"name\":\"Grid\"}");
+                File.WriteAllText(Path.Combine(site.DriverFolder, "broken.json"), "{name:");
+                var drivers = driverUtils.GetAvailableDrivers(site.DriverFolder);
+                Assert.Equal(new[] { "Chrome", "Grid" }, drivers.Select(d => d.name));
+                Assert.Equal(SeleniumTarget.custom, drivers[1].DriverType);
+                Assert.Equal("Grid", driverUtils.GetDriverFromTarget(SeleniumTarget.custom, "Grid", site.DriverFolder).name);
+                Assert.Equal("Chrome", driverUtils.GetDriverFromTarget(SeleniumTarget.firefox, "", site.DriverFolder).name);
+                Assert.Empty(driverUtils.GetAvailableDrivers(Path.Combine(site.DriverFolder, "missing")));
+                Assert.Null(driverUtils.GetDriverFromTarget(SeleniumTarget.chrome, "", Path.Combine(site.DriverFolder, "missing")));
+            }
+        }
+
+        [Fact]
+        public void WebDriverWithAMissingDriverFolderRefusesToNavigate()
+        {
+            var drv = new driverUtils.automDriver() { DriverType = SeleniumTarget.chrome, AutomationType = AutomationType.Selenium };
+            var web = new WebDriver(drv, Path.Combine(Path.GetTempPath(), "no-such-driver-folder"), "", false, false);
+            Assert.False(web.isInit);
+            Assert.Equal("Selenium not initialised.", web.NavigateTo("http://127.0.0.1/").message);
         }
 
         [Fact]

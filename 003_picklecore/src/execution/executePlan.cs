@@ -153,7 +153,7 @@ namespace pickle.core.execution
                     testcycle = script.testCycle;
                     testcycle.driverLocation = driverPath;
                     testcycle.driver = driverUtils.GetDriverFromTarget(script.browser, script.customBrowserName, driverPath);
-                    //X
+                    if (script.InheritVars) testcycle.dynamicData.UpdateWith(plan.dynamicData);
                     onCycleChanged?.Invoke(this, new executePlanUpdateParam() { progress = Progress, message = script.Name });
                     RunCycle();
                     plan.dynamicData.UpdateWith(testcycle.dynamicData);

@@ -33,7 +33,7 @@ namespace pickle.core.tools
 
         private void frmUpdate_Load(object sender, EventArgs e)
         {
-            this.filename = Path.GetTempPath() + "\\" + Path.GetFileName(update.URL);
+            this.filename = Path.Combine(Path.GetTempPath(), Path.GetFileName(update.URL));
             this.lblInfo.Text = "Downloading \"" + update.Description + "\"...";
             try
             {

@@ -16,7 +16,7 @@ namespace pickle.core.tools
         {
             get
             {
-                string ver = utils.ReadWebResource("http://updates.example/downloads/picklever.txt");
+                string ver = utils.ReadWebResource(utils.Setting("UpdateURL", "http://updates.example/downloads/picklever.txt"));
 
                 if (ver == null) return false;
 

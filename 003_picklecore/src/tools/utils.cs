@@ -14,6 +14,22 @@ namespace pickle.core.tools
     public static class utils
     {
         static string pInstId = "";
+        /// <summary>
+        /// The settings key of the program (pickle's config keeps its settings under the same key).
+        /// </summary>
+        static string baseKey = Registry.CurrentUser?.ToString() + "\\Software\\pelmelia-net\\pickle";
+
+        /// <summary>
+        /// A text setting from the program's key, or defaultValue when it is not set.
+        /// </summary>
+        public static string Setting(string valueName, string defaultValue)
+        {
+            try
+            {
+                return (string)Registry.GetValue(baseKey, valueName, defaultValue) ?? defaultValue;
+            }
+            catch (Exception) { return defaultValue; }
+        }
 
         public static string MakeSafeString(string source)
         {
@@ -169,7 +185,7 @@ namespace pickle.core.tools
             data = data + "&version=" + update.currentVerison;
             data = data + "&device=" + installId;
 
-            ReadWebResource("http://tracking.example/trackBeta.php?" + data);
+            ReadWebResource(Setting("TrackURL", "http://tracking.example/trackBeta.php") + "?" + data);
         }
 
         public static string HTMLtoClipboardFormat(string html)
@@ -207,7 +223,7 @@ namespace pickle.core.tools
 
                     var content = new StringContent(json, Encoding.UTF8, "application/json");
 
-                    string newUrl = "https://api.github.com/repos/example-owner/PickleTestSuite/issues";
+                    string newUrl = Setting("IssuesURL", "https://api.github.com/repos/example-owner/PickleTestSuite/issues");
 
                     var r = await client.PostAsync(newUrl, content);
 

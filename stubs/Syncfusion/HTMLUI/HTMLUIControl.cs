@@ -22,6 +22,8 @@ namespace Syncfusion.Windows.Forms.HTMLUI
         }
 
         private readonly List<Run> runs = new List<Run>();
+        private static readonly StringFormat format = new StringFormat(StringFormat.GenericTypographic) { FormatFlags = StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap };
+        private static readonly Graphics measure = Graphics.FromImage(new Bitmap(1, 1));
 
         public HTMLUIControl()
         {
@@ -91,10 +93,10 @@ namespace Syncfusion.Windows.Forms.HTMLUI
                     string text = WebUtility.HtmlDecode(x == 0 && !inPre ? lines[i].TrimStart() : lines[i]);
                     if (text == "") continue;
                     Run run = new Run() { Text = text, Color = href != null ? linkColor : colors.Peek(), Href = href };
-                    Size size = TextRenderer.MeasureText(text, RunFont(run), Size.Empty, TextFormatFlags.NoPadding);
-                    run.Bounds = new Rectangle(x, y, size.Width, lineHeight);
+                    int runWidth = (int)Math.Ceiling(measure.MeasureString(text, RunFont(run), PointF.Empty, format).Width);
+                    run.Bounds = new Rectangle(x, y, runWidth, lineHeight);
                     runs.Add(run);
-                    x += size.Width;
+                    x += runWidth;
                     width = Math.Max(width, x);
                 }
             }
@@ -126,8 +128,8 @@ namespace Syncfusion.Windows.Forms.HTMLUI
             base.OnPaint(e);
             foreach (Run run in runs)
             {
-                Point at = new Point(run.Bounds.X + AutoScrollPosition.X, run.Bounds.Y + AutoScrollPosition.Y);
-                TextRenderer.DrawText(e.Graphics, run.Text, RunFont(run), at, run.Color, TextFormatFlags.NoPadding);
+                using (SolidBrush brush = new SolidBrush(run.Color))
+                    e.Graphics.DrawString(run.Text, RunFont(run), brush, run.Bounds.X + AutoScrollPosition.X, run.Bounds.Y + AutoScrollPosition.Y, format);
             }
         }
 
