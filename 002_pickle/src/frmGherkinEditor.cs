@@ -201,8 +201,9 @@ namespace pickle
         {
             // Image indexes follow imlConsole: 0 for Error, 1 for Warning, 2 for anything else.
             ListViewItem li = new ListViewItem(Error, (type == pickle.core.gherkinValidatorEntryType.Warning) ? 1 : (type == pickle.core.gherkinValidatorEntryType.Error) ? 0 : 2);
-            // A negative line leaves the number column empty.
-            li.SubItems.Add((line > -1) ? line.ToString() : "");
+            // The zero-based line is shown one-based, as highlightLine takes it; a negative line
+            // leaves the number column empty.
+            li.SubItems.Add((line > -1) ? (line + 1).ToString() : "");
             this.lvErrors.Items.Add(li);
             this.txtConsole.ForeColor = Color.Tomato;
             this.tabBugs.TabVisible = true;

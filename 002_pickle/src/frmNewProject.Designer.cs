@@ -79,16 +79,17 @@ namespace pickle
             "Existing folder only",
             "Basic Pickle Project",
             "Basic Behat Project",
+            "Behat Selenium Project",
             "Basic Mink Project",
             "Basic seWinium Project"});
             this.lstTemplate.Location = new System.Drawing.Point(12, 71);
             this.lstTemplate.Name = "lstTemplate";
-            this.lstTemplate.Size = new System.Drawing.Size(360, 82);
+            this.lstTemplate.Size = new System.Drawing.Size(360, 95);
             this.lstTemplate.TabIndex = 4;
             // 
             // cmdOK
             // 
-            this.cmdOK.Location = new System.Drawing.Point(216, 164);
+            this.cmdOK.Location = new System.Drawing.Point(216, 177);
             this.cmdOK.Name = "cmdOK";
             this.cmdOK.Size = new System.Drawing.Size(75, 23);
             this.cmdOK.TabIndex = 5;
@@ -99,7 +100,7 @@ namespace pickle
             // cmdCancel
             // 
             this.cmdCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.cmdCancel.Location = new System.Drawing.Point(297, 164);
+            this.cmdCancel.Location = new System.Drawing.Point(297, 177);
             this.cmdCancel.Name = "cmdCancel";
             this.cmdCancel.Size = new System.Drawing.Size(75, 23);
             this.cmdCancel.TabIndex = 6;
@@ -112,7 +113,7 @@ namespace pickle
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cmdCancel;
-            this.ClientSize = new System.Drawing.Size(384, 199);
+            this.ClientSize = new System.Drawing.Size(384, 212);
             this.Controls.Add(this.cmdCancel);
             this.Controls.Add(this.cmdOK);
             this.Controls.Add(this.lstTemplate);

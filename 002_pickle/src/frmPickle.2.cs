@@ -771,7 +771,7 @@ namespace pickle
                 {
                     if (sfdReport.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {
-                        exportPath = Path.GetFullPath(sfdReport.FileName);
+                        exportPath = Path.GetDirectoryName(Path.GetFullPath(sfdReport.FileName));
                         // The extension check ignores case. For example, "Run1.pdf" gives ".PDF".
                         if (Path.GetExtension(sfdReport.FileName).ToUpper() == ".PICKLEREP")
                         {

@@ -195,7 +195,7 @@ namespace pickle
             // project root. For example, a project "Demo" at C:\p with a change in C:\p\features
             // gives the key "Demo\features". A change in the root folder itself gives the key
             // "Demo".
-            String dirKey = project.name + DirPath.Replace(project.fullPath, "");
+            String dirKey = project.name + DirPath.Replace(project.fullPath, "").Replace(Path.DirectorySeparatorChar, '\\');
 
             TreeNodeAdv node = tvProject.GetNodeFromPath(dirKey);
 

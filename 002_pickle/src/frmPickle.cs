@@ -15,10 +15,7 @@ using pickle.scite;
 using pickle.automation;
 
 using Newtonsoft.Json.Linq;
-
 using Syncfusion.DocToPDFConverter;
-
-
 
 using pickleConsole;
 using System.Xml.Schema;

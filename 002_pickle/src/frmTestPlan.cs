@@ -245,6 +245,12 @@ namespace pickle
         /// </summary>
         public void PrintPreview()
         {
+            // The preview lays its pages out for a printer, so it can't open without one.
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                MessageBox.Show(this, "No printers are installed.", "Print Preview", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             printLines.Clear();
             printLines.Add(plan.Name);
             printLines.Add("");

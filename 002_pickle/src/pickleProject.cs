@@ -361,13 +361,13 @@ namespace pickle
             return this.TestPlans.findPlanByID(id);
         }
         /// <summary>
-        /// Returns the last path segment, or the one before it when the path ends in a backslash.
+        /// Returns the last path segment, or the one before it when the path ends in a separator.
         /// For example, C:\a\b\ gives b. An empty path gives [Unspecified].
         /// </summary>
         private string getDirName(string dir)
         {
 
-            string[] temp = dir.Split('\\');
+            string[] temp = dir.Split('\\', '/');
             if (dir == "") return "[Unspecified]";
             string name = temp[temp.Count() - 1];
             if (name == "")

@@ -2,6 +2,7 @@
 // only what the project uses. Load fetches the address over HTTP and shows the page's text, or why
 // it could not be fetched.
 using System;
+using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -9,11 +10,9 @@ using HtmlAgilityPack;
 
 namespace CefSharp.WinForms
 {
-    public class ChromiumWebBrowser : UserControl
+    public class ChromiumWebBrowser : Panel
     {
         private readonly TextBox page = new TextBox();
-
-        public string Address { get; private set; }
 
         public ChromiumWebBrowser()
         {
@@ -26,7 +25,6 @@ namespace CefSharp.WinForms
 
         public async void Load(string url)
         {
-            Address = url;
             page.Text = "Loading " + url + " ...";
             page.Text = await Task.Run(() => Fetch(url));
         }
@@ -39,12 +37,14 @@ namespace CefSharp.WinForms
                 {
                     HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
                     doc.LoadHtml(client.GetStringAsync(url).Result);
-                    HtmlNodeCollection hidden = doc.DocumentNode.SelectNodes("//script|//style");
-                    if (hidden != null)
+                    // Each piece of text on a line of its own, as the page's layout is not drawn.
+                    List<string> lines = new List<string>();
+                    foreach (HtmlNode node in doc.DocumentNode.SelectNodes("//text()[not(ancestor::script) and not(ancestor::style)]") ?? new HtmlNodeCollection(null))
                     {
-                        foreach (HtmlNode node in hidden) node.Remove();
+                        string text = HtmlEntity.DeEntitize(node.InnerText).Trim();
+                        if (text != "") lines.Add(text);
                     }
-                    return HtmlEntity.DeEntitize(doc.DocumentNode.InnerText).Trim().Replace("\r\n", "\n").Replace("\n", "\r\n");
+                    return string.Join("\r\n", lines);
                 }
             }
             catch (Exception ex)

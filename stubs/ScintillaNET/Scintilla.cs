@@ -75,7 +75,7 @@ namespace ScintillaNET
             Controls.Add(gutter);
 
             box.TextChanged += BoxTextChanged;
-            box.SelectionChanged += (s, e) => { if (!updating) RaiseUpdateUI(UpdateChange.Selection); };
+            box.SelectionChanged += (s, e) => { if (!updating && box.TextLength == text.Length) RaiseUpdateUI(UpdateChange.Selection); };
             box.VScroll += (s, e) => { if (!updating) Scrolled(UpdateChange.VScroll); };
             box.HScroll += (s, e) => { if (!updating) Scrolled(UpdateChange.HScroll); };
             box.Resize += (s, e) => Scrolled(0);

@@ -53,7 +53,7 @@ namespace pickle.Tests.automation
             using (var site = new TestSite())
             {
                 var drv = driverUtils.GetDriverFromTarget(SeleniumTarget.chrome, "", site.DriverFolder);
-                var web = new WebDriver(drv, site.DriverFolder, "", false, false);
+                var web = new WebDriver(drv, site.DriverFolder, "", 10, false, false);
                 try
                 {
                     Assert.True(web.isInit);
@@ -77,6 +77,7 @@ namespace pickle.Tests.automation
                     var syn = web.GetElement("syn", elementSearchTarget.Id).webElement;
                     Assert.True(syn.SyntheticEvents.Click().success);
                     Assert.True(web.GetElement("syntype", elementSearchTarget.Id).webElement.SyntheticEvents.Type("dill").success);
+                    Assert.True(syn.SyntheticEvents.DragDropTo(web.GetElement("out", elementSearchTarget.Id).webElement).success);
                     Thread.Sleep(1000);
                     Assert.Equal("syn clicked", syn.getInnerText().data);
                     Assert.Equal("dill", web.RunJavaScript<string>("return document.getElementById('syntype').value;"));

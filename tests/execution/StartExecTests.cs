@@ -84,5 +84,30 @@ namespace pickle.Tests.execution
             Assert.Equal(testStatus.Passed, tc.testCases[0].status);
             Assert.True(tc.testCases[1].Ignore);
         }
+
+        [Fact]
+        public void WithNoDriverFoundAManualScriptStillRuns()
+        {
+            string dir = Ui.TempDir();
+            string file = Path.Combine(dir, "post.feature");
+            File.WriteAllText(file, Feature);
+            testCycle tc = excute.compileScript(Feature);
+            tc.Source = file;
+            status result = status.failed;
+            string driver = null;
+
+            Ui.Run(() =>
+            {
+                using (Ui.Answer(f => f.GetType().Name == "frmStartExec", f => { driver = Ui.Find<Button>(f, "cmdSelectSelenium").Text; Ui.Click(f, "cmdManual"); }))
+                using (Ui.Answer(f => f.GetType().Name == "frmExecuteFeedback", f => Ui.Click(f, "cmdPassed")))
+                {
+                    result = excute.ExecuteWithConfig(null, tc, dir, dir);
+                }
+            });
+
+            Assert.Equal("None", driver);
+            Assert.Equal(status.sucess, result);
+            Assert.Equal(testStatus.Passed, tc.status);
+        }
     }
 }

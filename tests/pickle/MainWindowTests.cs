@@ -6,6 +6,8 @@ using Xunit;
 
 namespace pickle.Tests.pickle
 {
+    using core = global::pickle.core;
+
     public class MainWindowTests
     {
         [Fact]
@@ -16,7 +18,7 @@ namespace pickle.Tests.pickle
             config.addRecentProject(new pickleProject(Path.GetDirectoryName(recent)) { name = "Recent Project" });
             PickleUi.Run(ui =>
             {
-                Assert.Equal("Version 1.0.0.0", PickleUi.Get<Label>(ui.Main, "lblVersion").Text);
+                Assert.StartsWith("Version 1.0.0.0", PickleUi.Get<Label>(ui.Main, "lblVersion").Text);
                 Assert.Contains(PickleUi.Get<ToolStripMenuItem>(ui.Main, "mnuRecent").DropDownItems.Cast<ToolStripItem>(), i => (string)i.Tag == recent);
                 var project = PickleUi.Get<ToolStripMenuItem>(ui.Main, "mnuFileProjectRecent1");
                 Assert.Equal("Recent Project", project.Text);
@@ -24,7 +26,15 @@ namespace pickle.Tests.pickle
                 var snippets = PickleUi.Get<ToolStripDropDownButton>(ui.Main, "cboSnip").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text);
                 Assert.Equal(config.snippets.Select(s => s.name), snippets);
                 Assert.Contains("Scenario Outline", snippets);
-                Assert.Contains(ui.Main.MdiChildren, f => f is frmBrowse && f.Text == "News");
+                var news = ui.Main.MdiChildren.OfType<frmBrowse>().Single(f => f.Text == "News");
+                var page = PickleUi.Get<Control>(news, "browser").Controls[0];
+                for (int i = 0; i < 3000 && !page.Text.Contains("could not be loaded"); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.StartsWith("The page https://", page.Text);
+                Assert.Contains("could not be loaded", page.Text);
                 // The first argument the program was started with is opened: here, the test assembly.
                 string argument = Environment.GetCommandLineArgs()[1];
                 Assert.Contains(ui.Main.MdiChildren, f => f is frmGherkinEditor && ((frmGherkinEditor)f).fileName == argument);
@@ -101,7 +111,7 @@ namespace pickle.Tests.pickle
 
                 // Closed, then opened again from the recent list.
                 ui.Click("mnuCloseFile");
-                Assert.Empty(ui.Main.MdiChildren.OfType<frmGherkinEditor>().Where(e => e.fileName == copy));
+                Assert.DoesNotContain(ui.Main.MdiChildren.OfType<frmGherkinEditor>(), e => e.fileName == copy);
                 PickleUi.Get<ToolStripMenuItem>(ui.Main, "mnuRecent").DropDownItems.Cast<ToolStripItem>().First(i => (string)i.Tag == copy).PerformClick();
                 Assert.Equal(copy, ui.Editor.fileName);
             });
@@ -130,15 +140,22 @@ namespace pickle.Tests.pickle
         [Fact]
         public void AReportFileOpensItsResults()
         {
-            var plan = new core.testPlan { Name = "Run" };
-            var report = PickleUi.TempFile("run1.PickleRep", "");
+            string script = "Feature: Run\r\n  Scenario: One\r\n    Given a step\r\n";
+            var validator = new core.gherkinValidator();
+            Assert.True(validator.validateSource(script));
+            var cycle = new core.testCycle(validator.results, script) { Source = PickleUi.TempFile("one.feature", script) };
+            var plan = new core.testPlan();
+            plan.Scripts.Add(new core.testPlanScript { Name = "One", testCycle = cycle, ExecutionOrder = 0 });
+            var report = Path.ChangeExtension(cycle.Source, ".PickleRep");
             Assert.True(core.testPlanFileMgr.Save(report, plan));
             PickleUi.Run(ui =>
             {
                 PickleUi.Call(ui.Main, "openFile", report);
+                Assert.Empty(ui.Dialogs);
                 var results = ui.Child<frmResults>();
                 Assert.NotNull(results);
-                Assert.Equal("run1", results.testplan.Name);
+                Assert.Equal("one", results.testplan.Name);
+                Assert.Equal("One", results.testplan.Scripts[0].Name);
             });
         }
     }

@@ -23,11 +23,25 @@ namespace pickle.Tests.pickle
 
         public frmPickle Main;
 
+        static PickleUi()
+        {
+            // The window reports its start and close to the tracking address; here it points at a
+            // closed port of this machine.
+            Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\pelmelia-net\pickle", "TrackURL", "http://127.0.0.1:9/track");
+        }
+
         public static void Run(Action<PickleUi> body)
         {
             Exception error = null;
             var thread = new Thread(() =>
             {
+                // Mono's WindowsFormsSynchronizationContext posts to the first thread that made a
+                // control in the process, so this thread gets its own: awaited work comes back here
+                // as under Application.Run.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                var poster = new Control();
+                IntPtr handle = poster.Handle;
+                SynchronizationContext.SetSynchronizationContext(new ThreadContext(poster));
                 var ui = new PickleUi();
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => ui.Tick();
@@ -56,6 +70,8 @@ namespace pickle.Tests.pickle
                     ui.Main.Close();
                     ui.Main.Dispose();
                     timer.Dispose();
+                    poster.Dispose();
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -67,6 +83,34 @@ namespace pickle.Tests.pickle
             if (error != null)
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
+            }
+        }
+
+        private class ThreadContext : SynchronizationContext
+        {
+            private readonly Control poster;
+
+            public ThreadContext(Control poster)
+            {
+                this.poster = poster;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                if (!poster.IsDisposed)
+                {
+                    poster.BeginInvoke(d, state);
+                }
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                poster.Invoke(d, state);
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
             }
         }
 
@@ -120,9 +164,13 @@ namespace pickle.Tests.pickle
             }
         }
 
-        /// <summary>Clicks a menu item or tool button of the main window by its name.</summary>
+        /// <summary>
+        /// Clicks a menu item or tool button of the main window by its name, after the menus are
+        /// brought up to date as a move of the caret would.
+        /// </summary>
         public void Click(string item)
         {
+            Main.UpdateView();
             Get<ToolStripItem>(Main, item).PerformClick();
             Application.DoEvents();
         }
@@ -139,7 +187,12 @@ namespace pickle.Tests.pickle
 
         public static T Get<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            var field = owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (field == null)
+            {
+                throw new MissingFieldException(owner.GetType().FullName + " (" + ((owner as Form)?.Text ?? "") + ")", name);
+            }
+            return (T)field.GetValue(owner);
         }
 
         public static object Call(object owner, string name, params object[] args)

@@ -98,7 +98,7 @@ namespace pickle.core.tools
             {
                 Extension = ".yml",
                 ProgId = "Pickle_Script_yml",
-                FileTypeDescription = "YAML Data Document",
+                FileTypeDescription = "YAML Config Document",
                 ExecutableFilePath = path
             });
         }
@@ -262,15 +262,12 @@ namespace pickle.core.tools
 
         private static bool SetKeyDefaultValue(string keyPath, string value)
         {
+            if (GetKeyValue(keyPath) == value) return false;
             using (var key = Registry.CurrentUser.CreateSubKey(keyPath))
             {
-                if (GetKeyValue(keyPath) != value)
-                {
-                    key.SetValue(null, value);
-                    return true;
-                }
+                key.SetValue(null, value);
             }
-            return false;
+            return true;
         }
     }
 }

@@ -163,9 +163,9 @@ namespace pickle.core.tools
         {
             try
             {
-                WebClient webClient = new WebClient();
-                StreamReader reader = new StreamReader(webClient.OpenRead(URL));
-                return reader.ReadToEnd();
+                using (WebClient webClient = new WebClient())
+                using (StreamReader reader = new StreamReader(webClient.OpenRead(URL)))
+                    return reader.ReadToEnd();
             }
             catch { return null; }
 
