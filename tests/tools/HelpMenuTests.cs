@@ -12,6 +12,20 @@ namespace pickle.Tests.tools
     public class HelpMenuTests
     {
         [Fact]
+        public void HelpPagesOpenInTheBrowserWindow()
+        {
+            PickleUi.Run(ui =>
+            {
+                foreach (var item in new[] { "mnuHelpOnline", "mnuHelpNews", "mnuHelpRelNotes", "mnuHelpEULA", "mnuHelpPrivacy", "mnuDiscordOpen" })
+                    ui.Click(item);
+                var titles = ui.Main.MdiChildren.OfType<frmBrowse>().Select(f => f.Text).ToList();
+                foreach (var title in new[] { "Help", "Release Notes", "EULA", "Privacy Policy", "Discord" })
+                    Assert.Contains(title, titles);
+                Assert.Equal(2, titles.Count(t => t == "News"));
+            });
+        }
+
+        [Fact]
         public void AnInstalledCopyOffersTheUpdateAtStartShowsItsNotesAndDownloadsAndStartsTheInstaller()
         {
             bool portable = config.isPortable;

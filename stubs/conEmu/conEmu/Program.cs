@@ -33,6 +33,8 @@ namespace conEmu
             }
             Environment.CurrentDirectory = dir;
             Application.Run(new frmConsole(title, run, min));
+            // Threads still blocked reading the killed command's output must not hold the process.
+            Environment.Exit(0);
         }
     }
 
