@@ -351,8 +351,8 @@ namespace ScintillaNET
             if (undo.Count == 0) return;
             var ed = undo[undo.Count - 1];
             undo.RemoveAt(undo.Count - 1);
-            Apply(ed.Position, ed.Inserted.Length, ed.Removed);
             redo.Add(ed);
+            Apply(ed.Position, ed.Inserted.Length, ed.Removed);
         }
 
         public void Redo()
@@ -360,8 +360,8 @@ namespace ScintillaNET
             if (redo.Count == 0) return;
             var ed = redo[redo.Count - 1];
             redo.RemoveAt(redo.Count - 1);
-            Apply(ed.Position, ed.Removed.Length, ed.Inserted);
             undo.Add(ed);
+            Apply(ed.Position, ed.Removed.Length, ed.Inserted);
         }
 
         private void Apply(int pos, int length, string with)
