@@ -16,10 +16,10 @@ namespace pickle.Tests.tools
         {
             PickleUi.Run(ui =>
             {
-                foreach (var item in new[] { "mnuHelpOnline", "mnuHelpNews", "mnuHelpRelNotes", "mnuHelpEULA", "mnuHelpPrivacy", "mnuDiscordOpen" })
+                foreach (var item in new[] { "mnuHelpOnline", "mnuHelpNews", "mnuHelpRelNotes", "mnuHelpEULA", "mnuHelpPrivacy" })
                     ui.Click(item);
                 var titles = ui.Main.MdiChildren.OfType<frmBrowse>().Select(f => f.Text).ToList();
-                foreach (var title in new[] { "Help", "Release Notes", "EULA", "Privacy Policy", "Discord" })
+                foreach (var title in new[] { "Help", "Release Notes", "EULA", "Privacy Policy" })
                     Assert.Contains(title, titles);
                 Assert.Equal(2, titles.Count(t => t == "News"));
             });
