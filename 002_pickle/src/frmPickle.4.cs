@@ -622,7 +622,11 @@ namespace pickle
                         Directory.Delete(item.fullPath, true);
                 }
                 else if (item.type == NodeType.testPlan)
+                {
+                    // DeleteTestPlan rebuilds the plan nodes itself, which detaches the parent captured above.
                     DeleteTestPlan(item);
+                    return;
+                }
                 else
                     File.Delete(item.fullPath);
             }

@@ -196,7 +196,7 @@ namespace pickle
         /// </summary>
         private EditorType getFileType(string FileName)
         {
-            // Unknown stays the result when no list contains the extension. Each check below
+            // other stays the result when no list contains the extension. Each check below
             // overwrites the result, so if an extension appeared in more than one list, the last
             // matching check would decide.
             EditorType result = EditorType.other;

@@ -51,7 +51,7 @@ namespace pickle
 
         private testPlan projectPlan()
         {
-            return main.project.TestPlans.findPlanByID(testPlanID.Replace("$testplan|", "").Replace("$", ""));
+            return main.project.GetTestPlanFromProjectPath(new pickleProjectItem(testPlanID, NodeType.testPlan));
         }
 
         public void LoadPlan()

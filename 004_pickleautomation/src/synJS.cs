@@ -59,7 +59,7 @@ namespace pickle.automation
         {
             if (initSynJS())
             {
-                // Success means only that the script returned a non-null value; a null return is
+                // The script returns a boolean, so a null return means it did not run: that is
                 // reported as failure.
                 if (pDriver.RunJavaScript<object>("return !!syn.type(arguments[0],arguments[1]);", new object[] { pEle, SynTypeText }) != null)
                     return new automationStatus()

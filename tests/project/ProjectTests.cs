@@ -327,10 +327,15 @@ namespace pickle.Tests.project
                 ui.Click("ctxmnuTestPlanDelete");
                 Assert.Equal(1, ui.Main.project.TestPlans.Count);
                 Assert.DoesNotContain("Till £5", Children(ui, "Test Plans"));
+                // The Delete key takes the other way, through DeleteProjectItem.
+                Select(ui, "Test Plans\\" + Children(ui, "Test Plans")[0]);
+                PickleUi.Call(Tree(ui), "OnKeyUp", new KeyEventArgs(Keys.Delete));
+                Assert.Equal(0, ui.Main.project.TestPlans.Count);
+                Assert.Equal(new[] { "<None>" }, Children(ui, "Test Plans"));
             });
             var saved = new pickleProject(dir);
             Assert.True(saved.Load());
-            Assert.Equal(1, saved.TestPlans.Count);
+            Assert.Equal(0, saved.TestPlans.Count);
         }
 
         [Fact]
