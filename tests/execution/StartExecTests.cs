@@ -21,6 +21,18 @@ namespace pickle.Tests.execution
 ";
 
         /// <summary>
+        /// Compiles the feature, saved in dir as the cycle's source.
+        /// </summary>
+        static testCycle PostOffice(string dir)
+        {
+            string file = Path.Combine(dir, "post.feature");
+            File.WriteAllText(file, Feature);
+            testCycle tc = excute.compileScript(Feature);
+            tc.Source = file;
+            return tc;
+        }
+
+        /// <summary>
         /// Saves through the "Export Script" file dialog.
         /// </summary>
         static void Export(Form start, string file)
@@ -39,10 +51,7 @@ namespace pickle.Tests.execution
         public void TheStartWindowShowsTheRunSettingsExportsTheScriptAndStartsTheRun()
         {
             string dir = Ui.TempDir();
-            string file = Path.Combine(dir, "post.feature");
-            File.WriteAllText(file, Feature);
-            testCycle tc = excute.compileScript(Feature);
-            tc.Source = file;
+            testCycle tc = PostOffice(dir);
             status result = status.failed;
             string driver = null, notes = null;
             string[] tags = null;
@@ -89,10 +98,7 @@ namespace pickle.Tests.execution
         public void WithNoDriverFoundAManualScriptStillRuns()
         {
             string dir = Ui.TempDir();
-            string file = Path.Combine(dir, "post.feature");
-            File.WriteAllText(file, Feature);
-            testCycle tc = excute.compileScript(Feature);
-            tc.Source = file;
+            testCycle tc = PostOffice(dir);
             status result = status.failed;
             string driver = null;
 
