@@ -41,11 +41,7 @@ window.pickleGreeting = function (element, args) {
                 File.WriteAllText(Path.Combine(dir, "js", "features.js"), FeaturesJs);
                 // The script's own settings: the browser gets js/features.js on every page.
                 File.WriteAllText(Path.Combine(dir, "greeting.json"), "{ \"forceScriptLoad\": true }");
-                string file = Path.Combine(dir, "greeting.feature");
-                string text = Feature.Replace("%url%", site.Url);
-                File.WriteAllText(file, text);
-                testCycle tc = excute.compileScript(text);
-                tc.Source = file;
+                testCycle tc = Ui.Compile(dir, "greeting.feature", Feature.Replace("%url%", site.Url));
                 status result = status.sucess;
 
                 Ui.Run(() => result = excute.ExecuteWithoutConfig(null, tc, site.DriverFolder));

@@ -22,15 +22,6 @@ namespace pickle.Tests.execution
     Then the counter is closed
 ";
 
-        static testCycle Compile(string dir)
-        {
-            string file = Path.Combine(dir, "counter.feature");
-            File.WriteAllText(file, Feature);
-            testCycle tc = excute.compileScript(Feature);
-            tc.Source = file;
-            return tc;
-        }
-
         static executePlan Plan()
         {
             return Application.OpenForms.OfType<frmExecuteBar>().Single().execPlan;
@@ -40,7 +31,7 @@ namespace pickle.Tests.execution
         public void TheTesterPassesSkipsAndFailsStepsInTheFeedbackWindow()
         {
             string dir = Ui.TempDir();
-            testCycle tc = Compile(dir);
+            testCycle tc = Ui.Compile(dir, "counter.feature", Feature);
             status result = status.failed;
             bool barShown = false;
             int asked = 0;
@@ -84,7 +75,7 @@ namespace pickle.Tests.execution
         public void CancelStopsTheRunOnceTheCurrentStepIsAnswered()
         {
             string dir = Ui.TempDir();
-            testCycle tc = Compile(dir);
+            testCycle tc = Ui.Compile(dir, "counter.feature", Feature);
             status result = status.sucess;
             int asked = 0;
 

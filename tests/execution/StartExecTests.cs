@@ -21,18 +21,6 @@ namespace pickle.Tests.execution
 ";
 
         /// <summary>
-        /// Compiles the feature, saved in dir as the cycle's source.
-        /// </summary>
-        static testCycle PostOffice(string dir)
-        {
-            string file = Path.Combine(dir, "post.feature");
-            File.WriteAllText(file, Feature);
-            testCycle tc = excute.compileScript(Feature);
-            tc.Source = file;
-            return tc;
-        }
-
-        /// <summary>
         /// Saves through the "Export Script" file dialog.
         /// </summary>
         static void Export(Form start, string file)
@@ -51,7 +39,7 @@ namespace pickle.Tests.execution
         public void TheStartWindowShowsTheRunSettingsExportsTheScriptAndStartsTheRun()
         {
             string dir = Ui.TempDir();
-            testCycle tc = PostOffice(dir);
+            testCycle tc = Ui.Compile(dir, "post.feature", Feature);
             status result = status.failed;
             string driver = null, notes = null;
             string[] tags = null;
@@ -98,7 +86,7 @@ namespace pickle.Tests.execution
         public void WithNoDriverFoundAManualScriptStillRuns()
         {
             string dir = Ui.TempDir();
-            testCycle tc = PostOffice(dir);
+            testCycle tc = Ui.Compile(dir, "post.feature", Feature);
             status result = status.failed;
             string driver = null;
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using pickle.core;
 
 namespace pickle.Tests.execution
 {
@@ -80,6 +81,18 @@ namespace pickle.Tests.execution
             string dir = Path.Combine(Path.GetTempPath(), "pickle-exec-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
+        }
+
+        /// <summary>
+        /// Saves the feature as name in dir and compiles it, with that file as the cycle's source.
+        /// </summary>
+        public static testCycle Compile(string dir, string name, string feature)
+        {
+            string file = Path.Combine(dir, name);
+            File.WriteAllText(file, feature);
+            testCycle tc = excute.compileScript(feature);
+            tc.Source = file;
+            return tc;
         }
     }
 }
