@@ -718,6 +718,8 @@ namespace pickle
 
         private void scite_ZoomChanged(object sender, EventArgs e)
         {
+            // The zoom the user picks is stored, and every editor takes it when it comes to the front.
+            config.zoom = this.scite.Zoom;
             UpdateParentView();
         }
 

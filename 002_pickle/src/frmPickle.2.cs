@@ -185,12 +185,6 @@ namespace pickle
                     // and documentZoom -3 shows "70%".
                     statusZoom.Text = (100 + (tab.documentZoom * 10)).ToString() + "%";
                     statusZoom.Enabled = true;
-                    // The active editor's zoom is copied into config, and it is only assigned when
-                    // the value differs.
-                    if (config.zoom != tab.documentZoom)
-                    {
-                        config.zoom = tab.documentZoom;
-                    }
                     //save & save all
                     mnuCloseFile.Enabled = true;
                     mnuSaveAs.Enabled = true;
@@ -346,6 +340,7 @@ namespace pickle
             mnuViewOutput.Checked = ge.outputVisible;
             mnuViewWhiteSpace.Checked = ge.whiteSpaceVisible;
             mnuViewEOL.Checked = ge.EOLVisible;
+            mnuViewLineNumbers.Checked = ge.LineNoVisible;
             mnuSave.Enabled = ge.dirty;
             cmdSave.Enabled = ge.dirty;
             // Select All needs a non-empty document. Copy and Cut both follow the selection state.
@@ -626,6 +621,7 @@ namespace pickle
         /// <param name="sender"></param>
         public void emulateSaveClick(object sender)
         {
+            ((Form)sender).Activate();
             mnuSave_Click(sender, new EventArgs());
         }
         /// <summary>

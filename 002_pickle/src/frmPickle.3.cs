@@ -651,9 +651,10 @@ namespace pickle
             frmGherkinEditor ge = (frmGherkinEditor)ActiveMdiChild;
             ge.documentSelectionStart = 0;
             ge.documentSelectionEnd = 0;
-            // Putting the caret at 0 with an empty selection makes the first ReplaceInScite search
-            // from the top of the document. Without this, matches above the caret would be
-            // skipped.
+            // Putting the caret at 0 with an empty selection makes the first search start at the
+            // top of the document. Without this, matches above the caret would be skipped. The
+            // first match is selected here, so each ReplaceInScite replaces one, the last too.
+            bool found = FindInScite(true);
             int r = 0;
             while (ReplaceInScite(true))
             {
@@ -666,7 +667,7 @@ namespace pickle
                 }
             }
 
-            if (r == 0)
+            if (!found || txtxReplace.Text == "")
             {
                 MessageBox.Show(this, "No items to replace.", "Replace", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -229,6 +229,7 @@ namespace pickle
             else
             {
                 config.UpdateSnippetName(lviSnips.Items[e.Item].SubItems[2].Text, (string)lviSnips.Items[e.Item].Tag, e.Label);
+                lviSnips.Items[e.Item].SubItems[2].Text = e.Label;
             }
         }
 

@@ -88,6 +88,9 @@ namespace pickle.Tests.pickle
                 {
                     Assert.Equal(driver, config.DriverPath);
                     Assert.Equal(scite.sciteGherkinStyles.Dark, config.colorScheme);
+                    // A file opened afterwards starts at that zoom, and the stored zoom stays.
+                    var editor = ui.Open(PickleUi.TempFile("zoom.feature", "Feature: Zoom\r\n"));
+                    Assert.Equal(3, editor.documentZoom);
                     Assert.Equal(3, config.zoom);
                     Assert.True(core.tools.FileAssociations.IsFeastureFilesAssociated());
                 }

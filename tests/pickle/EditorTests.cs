@@ -113,6 +113,7 @@ namespace pickle.Tests.pickle
                 ui.Click("mnuViewWhiteSpace");
                 ui.Click("mnuViewEOL");
                 ui.Click("mnuViewLineNumbers");
+                Assert.Equal(!lineNumbers, PickleUi.Get<ToolStripMenuItem>(ui.Main, "mnuViewLineNumbers").Checked);
                 Assert.Equal(!whiteSpace, editor.whiteSpaceVisible);
                 Assert.Equal(!eol, editor.EOLVisible);
                 Assert.Equal(!lineNumbers, editor.LineNoVisible);
@@ -164,11 +165,18 @@ namespace pickle.Tests.pickle
 
                 extended.Checked = false;
                 ui.Click("mnuEditReplace");
+                // A single match is counted too.
+                find.Text = "Find";
+                replace.Text = "Found";
+                string message = null;
+                ui.Answer(f => { message = PickleUi.Get<string>(f, "msgbox_text"); f.DialogResult = DialogResult.OK; });
+                ui.Click("cmdReplaceAll");
+                Assert.Equal("1 items replaced.", message);
                 find.Text = "a step";
                 replace.Text = "one step";
                 ui.Answer(DialogResult.OK);
                 ui.Click("cmdReplaceAll");
-                Assert.Equal("Feature: Find\r\n  Scenario: STEP\r\n    Given one step\r\n    Then one step\r\n", editor.document);
+                Assert.Equal("Feature: Found\r\n  Scenario: STEP\r\n    Given one step\r\n    Then one step\r\n", editor.document);
 
                 Assert.Equal("a step", find.Items[0]);
                 Assert.Contains("step", find.Items.Cast<string>());
@@ -204,10 +212,13 @@ namespace pickle.Tests.pickle
                 Assert.Contains(config.snippets, s => s.name == "My snippet" && s.script == snippet && s.isuser);
                 Assert.Contains("My snippet", PickleUi.Get<ToolStripDropDownButton>(ui.Main, "cboSnip").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 
+                // Renamed, then deleted in the same window.
                 ui.Answer(f =>
                 {
                     var list = PickleUi.Get<ListView>(f, "lviSnips");
-                    list.Items.Cast<ListViewItem>().First(i => (string)i.Tag == snippet).Selected = true;
+                    var item = list.Items.Cast<ListViewItem>().First(i => (string)i.Tag == snippet);
+                    PickleUi.Call(f, "lviSnips_AfterLabelEdit", list, new LabelEditEventArgs(item.Index, "Renamed snippet"));
+                    item.Selected = true;
                     PickleUi.Get<Button>(f, "cmdDelete").PerformClick();
                     f.DialogResult = DialogResult.OK;
                 });

@@ -134,6 +134,17 @@ namespace pickle.Tests.pickle
                 ui.Click("mnuCloseFile");
                 Assert.DoesNotContain(editor, ui.Main.MdiChildren);
                 Assert.Equal("Feature: Close\r\n", File.ReadAllText(path));
+
+                // Yes saves the editor that asks, when another one is in front.
+                var first = ui.Open(path);
+                first.documentInsertText(0, "# saved\r\n");
+                string other = PickleUi.TempFile("other.feature", "Feature: Other\r\n");
+                ui.Open(other).documentInsertText(0, "# not saved\r\n");
+                ui.Answer(DialogResult.Yes);
+                first.Close();
+                Application.DoEvents();
+                Assert.Equal("# saved\r\nFeature: Close\r\n", File.ReadAllText(path));
+                Assert.Equal("Feature: Other\r\n", File.ReadAllText(other));
             });
         }
 
