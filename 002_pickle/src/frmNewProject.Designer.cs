@@ -79,7 +79,6 @@ namespace pickle
             "Existing folder only",
             "Basic Pickle Project",
             "Basic Behat Project",
-            "Behat Selenium Project",
             "Basic Mink Project",
             "Basic seWinium Project"});
             this.lstTemplate.Location = new System.Drawing.Point(12, 71);

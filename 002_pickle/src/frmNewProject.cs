@@ -38,7 +38,7 @@ namespace pickle
         private void cmdOK_Click(object sender, EventArgs e)
         {
             pickleProjectCreator creator = new pickleProjectCreator();
-            Func<string, bool>[] templates = { creator.AddOnly, creator.PickleBasic, creator.BehatBasic, creator.BehatSelenium, creator.MinkBasic, creator.SewiniumBasic };
+            Func<string, bool>[] templates = { creator.AddOnly, creator.PickleBasic, creator.BehatBasic, creator.MinkBasic, creator.SewiniumBasic };
             string path = txtFolder.Text;
             try
             {

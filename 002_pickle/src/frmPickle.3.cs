@@ -25,6 +25,13 @@ namespace pickle
 
         private void mnuExecute_Click(object sender, EventArgs e)
         {
+            // The run starts once this handler has returned: F5's shortcut handling holds a lock
+            // for as long as the handler runs, which the tester's step window needs for each key.
+            BeginInvoke(new Action(() => ExecuteActiveScript(sender, e)));
+        }
+
+        private void ExecuteActiveScript(object sender, EventArgs e)
+        {
             if (ActiveMdiChild.GetType() == typeof(frmGherkinEditor))
             {
                 frmGherkinEditor ge = (frmGherkinEditor)ActiveMdiChild;

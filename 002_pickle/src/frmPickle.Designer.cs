@@ -255,7 +255,7 @@ namespace pickle
             {
                 return (null);
             }
-            return (this.project.fullPath.ToLower());
+            return (this.project.fullPath);
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace pickle
             }
             else
             {
-                string ret = path.ToLower().Replace(this.project.fullPath.ToLower(), "");
+                string ret = path.Substring(this.project.fullPath.Length);
                 if (ret.StartsWith("\\"))
                 {
                     ret = ret.Substring(1);

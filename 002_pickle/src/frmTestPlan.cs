@@ -220,7 +220,7 @@ namespace pickle
         }
 
         /// <summary>
-        /// A report opens only when the run completes.
+        /// A report opens only when the run completes and some script ran.
         /// </summary>
         private void cmdRun_Click(object sender, EventArgs e)
         {
@@ -230,7 +230,7 @@ namespace pickle
                     return;
             }
             Form parent = this.MdiParent;
-            if (excute.ExecuteWithoutConfig(parent, plan, config.DriverPath) == status.sucess)
+            if (excute.ExecuteWithoutConfig(parent, plan, config.DriverPath) == status.sucess && plan.GetScriptByExecutionOrder(0) != null)
             {
                 frmResults r = new frmResults();
                 r.testplan = plan;

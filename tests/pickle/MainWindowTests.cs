@@ -149,6 +149,32 @@ namespace pickle.Tests.pickle
         }
 
         [Fact]
+        public void F5RunsTheFeatureTakesTheTestersTypedCommentAndOpensTheResults()
+        {
+            string path = PickleUi.TempFile("key.feature", "Feature: Key\r\n  Scenario: Type\r\n    Given the clerk types a note\r\n");
+            PickleUi.Run(ui =>
+            {
+                ui.Open(path);
+                ui.Answer(f => PickleUi.Get<Button>(f, "cmdManual").PerformClick());
+                // The step window lives on the run's own thread, where each key goes through the shortcuts first.
+                ui.Answer(f => f.BeginInvoke(new Action(() =>
+                {
+                    var comment = PickleUi.Get<TextBox>(f, "txtComment");
+                    var key = Message.Create(comment.Handle, 0x100, (IntPtr)Keys.A, IntPtr.Zero);
+                    comment.PreProcessMessage(ref key);
+                    comment.Text = "typed";
+                    PickleUi.Get<Button>(f, "cmdPassed").PerformClick();
+                })));
+                var f5 = Message.Create(ui.Main.Handle, 0x100, (IntPtr)Keys.F5, IntPtr.Zero);
+                ui.Main.PreProcessMessage(ref f5);
+                Application.DoEvents();
+                var step = ui.Child<frmResults>().testplan.Scripts[0].testCycle.testCases[0].testSteps[0];
+                Assert.Equal(core.testStatus.Passed, step.status);
+                Assert.Equal("typed", step.userNotes);
+            });
+        }
+
+        [Fact]
         public void AReportFileOpensItsResults()
         {
             string script = "Feature: Run\r\n  Scenario: One\r\n    Given a step\r\n";

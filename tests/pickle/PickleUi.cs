@@ -136,12 +136,15 @@ namespace pickle.Tests.pickle
             });
         }
 
-        /// <summary>A dialog is answered on its second sighting, once it is shown and laid out.</summary>
+        /// <summary>
+        /// A dialog is answered on its second sighting, once it is shown and laid out. A run's bar
+        /// is left alone: it closes itself when the run is done, often before a second sighting.
+        /// </summary>
         private void Tick()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!f.Modal || !f.Visible)
+                if (!f.Modal || !f.Visible || f is global::pickle.core.execution.frmExecuteBar)
                 {
                     continue;
                 }

@@ -57,12 +57,11 @@ namespace pickle.Tests.project
         [Fact]
         public void NewProjectMakesEachKindOfProjectAndOpensIt()
         {
-            string[] names = { null, "Basic Pickle Project", "Basic Behat Project", "", "Basic Mink Project", "Basic seWinium Project" };
+            string[] names = { null, "Basic Pickle Project", "Basic Behat Project", "Basic Mink Project", "Basic seWinium Project" };
             string[][] files = {
                 new string[0],
                 new[] { "features/example.feature" },
                 new[] { "features/example.feature", "behat.yml", "features/bootstrap/FeatureContext.php", "composer.json" },
-                new string[0],
                 new[] { "features/example.feature", "behat.yml", "features/bootstrap/FeatureContext.php", "composer.json" },
                 new[] { "features/example.feature", "behat.yml", "features/bootstrap/FeatureContext.php", "composer.json", "sewinium.json" } };
             PickleUi.Run(ui =>
@@ -341,7 +340,8 @@ namespace pickle.Tests.project
         [Fact]
         public void APlanTakesFeaturesFromTheTreeIsSavedAndRunsInOrder()
         {
-            string dir = TempDir();
+            // Linux's file names keep their case.
+            string dir = Directory.CreateDirectory(Path.Combine(TempDir(), "PlanA")).FullName;
             Assert.True(new pickleProjectCreator().AddOnly(dir));
             File.WriteAllText(Path.Combine(dir, "open.feature"), "Feature: open\r\n  Scenario: open\r\n    Given I record 3 into {count}\r\n");
             File.WriteAllText(Path.Combine(dir, "close.feature"), "Feature: close\r\n  @till\r\n  Scenario: close\r\n    Then \"{count}\" equals \"3\"\r\n  Scenario: other\r\n    Then \"{count}\" equals \"4\"\r\n");
@@ -354,12 +354,16 @@ namespace pickle.Tests.project
                 frmTestPlan form = ui.Child<frmTestPlan>();
                 var scripts = PickleUi.Get<TreeView>(form, "tvScripts");
 
-                // Feature files dragged from the tree: the first becomes the root, the second follows it.
+                // Feature files pressed on and dragged from the tree: the first becomes the root, the second follows it.
                 foreach (string file in new[] { "open.feature", "close.feature" })
                 {
-                    Select(ui, file);
-                    ui.Main.ProjectDragFileName = ui.Main.MakePathProjectRelative(((pickleProjectItem)Tree(ui).SelectedNode.TagObject).fullPath);
-                    ui.Main.ProjectDragFileType = NodeType.gherkin;
+                    var row = (TreeNode)Tree(ui).GetNodeFromPath(ui.Main.project.name + "\\" + file);
+                    PickleUi.Call(Tree(ui), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, row.Bounds.Left + 2, row.Bounds.Top + 2, 0));
+                    // Escape, waiting in the queue, ends the drag once it has started; the drop is made below.
+                    var forms = typeof(Control).Assembly;
+                    forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(IntPtr), forms.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null)
+                        .Invoke(null, new object[] { Tree(ui).Handle, Enum.ToObject(forms.GetType("System.Windows.Forms.Msg"), 0x100), (IntPtr)Keys.Escape, IntPtr.Zero });
+                    PickleUi.Call(Tree(ui), "OnItemDrag", new ItemDragEventArgs(MouseButtons.Left, row));
                     System.Drawing.Point at = scripts.Nodes.Count == 0 ? scripts.PointToScreen(new System.Drawing.Point(5, scripts.Height - 5))
                         : scripts.PointToScreen(new System.Drawing.Point(scripts.Nodes[0].Bounds.Left + 2, scripts.Nodes[0].Bounds.Top + 2));
                     var drop = new DragEventArgs(new DataObject(Tree(ui).SelectedNode), 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.None);
@@ -385,12 +389,19 @@ namespace pickle.Tests.project
                 Assert.Equal("Print Preview", ui.Dialogs.Last());
 
                 // The run's bar closes itself when the plan is done.
-                ui.Answer(f => { });
                 PickleUi.Get<ToolStripButton>(form, "cmdRun").PerformClick();
                 var results = ui.Child<frmResults>();
                 Assert.NotNull(results);
                 Assert.Equal(new[] { 0, 1 }, results.testplan.Scripts.Select(s => s.ExecutionOrder));
                 Assert.Equal(core.testStatus.Passed, results.testplan.Scripts[1].testCycle.status);
+
+                // A run in which no script runs (the first one's file is gone) opens no results.
+                File.Delete(Path.Combine(dir, "open.feature"));
+                ui.Answer(DialogResult.Yes);
+                PickleUi.Get<ToolStripButton>(form, "cmdRun").PerformClick();
+                Assert.Equal("Compile Error", ui.Dialogs.Last());
+                Assert.DoesNotContain("Error", ui.Dialogs);
+                Assert.Same(results, ui.Child<frmResults>());
             });
         }
     }

@@ -299,7 +299,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right)
+            if (e.Button == MouseButtons.Right || e.Button == MouseButtons.Left)
             {
                 TreeNode node = GetNodeAt(e.X, e.Y);
                 if (node != null)
