@@ -46,6 +46,7 @@ namespace pickle.core
             // iterate through our collection of statements and look for a match
             foreach (CustomGherkinStatement statDef in statements)
             {
+                MatchCollection matches = null;
                 try
                 {
                     
@@ -59,7 +60,7 @@ namespace pickle.core
                     // A malformed stored expression throws here. The catch records it once per
                     // statement through hasError and moves on to the next entry.
                     Regex Rgx = new Regex(myPattern);
-                    MatchCollection matches = Rgx.Matches(statement);
+                    matches = Rgx.Matches(statement);
                     // The first matching entry in list order wins. A non-global entry with no
                     // jsTarget is skipped even when it matches.
                     if (matches.Count != 0 && statDef.scope == GherkinStatementScope.global)
@@ -75,6 +76,12 @@ namespace pickle.core
                 }
                 catch (Exception Err2)
                 {
+                    // An entry that matched and then failed while it ran fails the step: its
+                    // expression is sound, so it is not marked and no other entry is tried.
+                    if (matches != null && matches.Count != 0)
+                    {
+                        return new GherkinStatementResult() { success = false, matched = true, message = "Internal Error. " + Err2.Message, ExecuteVia = ExecutionMethod.Calculated };
+                    }
                     if (!statDef.hasError)
                     {
                         statDef.hasError = true;

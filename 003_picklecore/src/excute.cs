@@ -61,6 +61,15 @@ namespace pickle.core
                 FileExecResults rs = new FileExecResults() { status = status.failed };
                 string script = System.IO.File.ReadAllText(fileName);
                 rs.cycle = compileScript(script);
+                if (rs.cycle == null)
+                {
+                    return new FileExecResults()
+                    {
+                        status = status.failed,
+                        exception = new Exception("Script compile failed!")
+                    };
+                }
+
                 rs.cycle.Source = fileName;
                 // An unattended run, so failures are not reported through the UI.
                 rs.cycle.config.FailQuietly = true;
@@ -81,15 +90,6 @@ namespace pickle.core
                             rs.cycle.driver = driver;
                         }
                     }
-                }
-
-                if (rs.cycle == null)
-                {
-                    return new FileExecResults()
-                    {
-                        status = status.failed,
-                        exception = new Exception("Script compile failed!")
-                    };
                 }
 
                 rs.Compiled = true;

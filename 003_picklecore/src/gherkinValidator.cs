@@ -43,9 +43,10 @@ namespace pickle.core
         {
             // glue code
 
+            string fname = null;
             try
             {
-                string fname = Path.GetTempFileName();
+                fname = Path.GetTempFileName();
                 File.WriteAllText(fname, script);
                 // False only when the file cannot be read. Syntax problems still return true, so
                 // callers must check Errors.
@@ -55,6 +56,7 @@ namespace pickle.core
             }
             catch (Exception exc)
             {
+                if (fname != null) File.Delete(fname);
                 log.Add(new gherkinValidatorEntry() { line = -1, message = "Errors found when compiling!", type = gherkinValidatorEntryType.Error });
                 Errors++;
                 return false;

@@ -565,9 +565,9 @@ namespace pickle.core
 					if (GherkinCompileStatus == testPlanScriptCompileStatus.OK) { GherkinCompileStatus = testPlanScriptCompileStatus.Warning; }
 				}
 				this.testCycle = null;
-				// A testCycle is built only for a clean result; a script with warnings has no
-				// cycle, so the filter step below is skipped.
-				if (GherkinCompileStatus == testPlanScriptCompileStatus.OK)
+				// A testCycle is built unless the script has errors; a script with warnings runs
+				// too. A failed script has no cycle, so the filter step below is skipped.
+				if (GherkinCompileStatus != testPlanScriptCompileStatus.Failed)
 				{
 					this.testCycle = new testCycle(gval.results, gval.Source);
 					this.testCycle.Source = FullPath;

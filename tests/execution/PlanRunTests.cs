@@ -22,7 +22,8 @@ namespace pickle.Tests.execution
             var root = Script(plan, dir, "open", "Root", testPlanScriptRules.None, "", "    Given I record 3 into {count}\n");
             var onFail = Script(plan, dir, "recount", root.ID, testPlanScriptRules.FailOnly, "", "    Given I record 0 into {count}\n");
             var tooMany = Script(plan, dir, "bank", root.ID, testPlanScriptRules.PassOnly, "{count} > 5", "    Given I record 9 into {count}\n");
-            var close = Script(plan, dir, "close", root.ID, testPlanScriptRules.PassOnly, "{count} = 3", "    Then \"{count}\" equals \"3\"\n");
+            // The comment's <float> names no example column: a warning, which does not stop close from running.
+            var close = Script(plan, dir, "close", root.ID, testPlanScriptRules.PassOnly, "{count} = 3", "    # the till holds <float>\n    Then \"{count}\" equals \"3\"\n");
             var after = Script(plan, dir, "audit", close.ID, testPlanScriptRules.FailOnly, "", "    Given I record 1 into {count}\n");
             foreach (testPlanScript s in plan.Scripts) s.Compile(dir, plan);
             status result = status.failed;

@@ -61,6 +61,7 @@ namespace pickle.Tests.execution
                         Export(f, Path.Combine(dir, "blank.csv"));
                         // Only the @counter scenario runs.
                         list.SetItemChecked(2, false);
+                        Ui.Find<TextBox>(f, "txtNotes").Text = "Stamps only today";
                         Ui.Click(f, "cmdManual");
                     }))
                     using (Ui.Answer(f => f.GetType().Name == "frmExecuteFeedback", f => { asked++; Ui.Click(f, "cmdPassed"); }))
@@ -80,6 +81,8 @@ namespace pickle.Tests.execution
             Assert.Equal(1, asked);
             Assert.Equal(testStatus.Passed, tc.testCases[0].status);
             Assert.True(tc.testCases[1].Ignore);
+            // Typing turned Auto Generate off, so the run keeps the tester's notes.
+            Assert.Equal("Stamps only today", tc.userNotes);
         }
 
         [Fact]

@@ -80,6 +80,7 @@ namespace pickle.Tests.pickle
                     PickleUi.Get<ComboBox>(f, "cboColorScheme").SelectedItem = scite.sciteGherkinStyles.Dark;
                     PickleUi.Get<NumericUpDown>(f, "udZoom").Value = 3;
                     PickleUi.Get<CheckBox>(f, "chkFeature").Checked = true;
+                    PickleUi.Get<CheckBox>(f, "chkYML").Checked = true;
                     PickleUi.Get<Button>(f, "cmdOK").PerformClick();
                     f.DialogResult = DialogResult.OK;
                 });
@@ -93,6 +94,7 @@ namespace pickle.Tests.pickle
                     Assert.Equal(3, editor.documentZoom);
                     Assert.Equal(3, config.zoom);
                     Assert.True(core.tools.FileAssociations.IsFeastureFilesAssociated());
+                    Assert.True(core.tools.FileAssociations.IsYMLFilesAssociated());
                 }
                 finally
                 {

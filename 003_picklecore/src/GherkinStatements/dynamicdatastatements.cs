@@ -372,8 +372,8 @@ namespace pickle.core.GherkinStatements
 
                 // Groups 2 and 4 only hold the optional fractional parts, so the full numbers are
                 // in groups 1 and 3.
-                decimal value1 = Convert.ToDecimal(matches[0].Groups[1].Value);
-                decimal value2 = Convert.ToDecimal(matches[0].Groups[3].Value);
+                decimal value1 = Convert.ToDecimal(matches[0].Groups[1].Value, CultureInfo.InvariantCulture);
+                decimal value2 = Convert.ToDecimal(matches[0].Groups[3].Value, CultureInfo.InvariantCulture);
 
                 if (value1 != value2)
                     return new GherkinStatementResult() { success = false, matched = true, message = "The two values are not the same.", ExecuteVia = ExecutionMethod.Calculated };
@@ -402,8 +402,8 @@ namespace pickle.core.GherkinStatements
                     return new GherkinStatementResult() { success = false, matched = true, message = "Provide the data to compare.", ExecuteVia = ExecutionMethod.Calculated };
                 }
 
-                decimal value1 = Convert.ToDecimal(matches[0].Groups[1].Value);
-                decimal value2 = Convert.ToDecimal(matches[0].Groups[3].Value);
+                decimal value1 = Convert.ToDecimal(matches[0].Groups[1].Value, CultureInfo.InvariantCulture);
+                decimal value2 = Convert.ToDecimal(matches[0].Groups[3].Value, CultureInfo.InvariantCulture);
 
                 if (!(value1 > value2))
                     return new GherkinStatementResult() { success = false, matched = true, message = "The first value is smaller than or equal to the second.", ExecuteVia = ExecutionMethod.Calculated };
@@ -462,8 +462,8 @@ namespace pickle.core.GherkinStatements
                     return new GherkinStatementResult() { success = false, matched = true, message = "Provide the data to compare.", ExecuteVia = ExecutionMethod.Calculated };
                 }
 
-                decimal value1 = Convert.ToDecimal(matches[0].Groups[1].Value);
-                decimal value2 = Convert.ToDecimal(matches[0].Groups[3].Value);
+                decimal value1 = Convert.ToDecimal(matches[0].Groups[1].Value, CultureInfo.InvariantCulture);
+                decimal value2 = Convert.ToDecimal(matches[0].Groups[3].Value, CultureInfo.InvariantCulture);
 
                 if (value1 == value2)
                     return new GherkinStatementResult() { success = false, matched = true, message = "The two values are the same.", ExecuteVia = ExecutionMethod.Calculated };
@@ -492,8 +492,8 @@ namespace pickle.core.GherkinStatements
                     return new GherkinStatementResult() { success = false, matched = true, message = "Provide the data to compare.", ExecuteVia = ExecutionMethod.Calculated };
                 }
 
-                decimal value1 = Convert.ToDecimal(matches[0].Groups[1].Value);
-                decimal value2 = Convert.ToDecimal(matches[0].Groups[3].Value);
+                decimal value1 = Convert.ToDecimal(matches[0].Groups[1].Value, CultureInfo.InvariantCulture);
+                decimal value2 = Convert.ToDecimal(matches[0].Groups[3].Value, CultureInfo.InvariantCulture);
 
                 if (!(value1 < value2))
                     return new GherkinStatementResult() { success = false, matched = true, message = "The first value is greater than or equal to the second.", ExecuteVia = ExecutionMethod.Calculated };
@@ -523,9 +523,9 @@ namespace pickle.core.GherkinStatements
                     return new GherkinStatementResult() { success = false, matched = true, message = "Provide the data to compare.", ExecuteVia = ExecutionMethod.Calculated };
                 }
 
-                decimal value = Convert.ToDecimal(matches[0].Groups[1].Value);
-                decimal value1 = Convert.ToDecimal(matches[0].Groups[3].Value);
-                decimal value2 = Convert.ToDecimal(matches[0].Groups[5].Value);
+                decimal value = Convert.ToDecimal(matches[0].Groups[1].Value, CultureInfo.InvariantCulture);
+                decimal value1 = Convert.ToDecimal(matches[0].Groups[3].Value, CultureInfo.InvariantCulture);
+                decimal value2 = Convert.ToDecimal(matches[0].Groups[5].Value, CultureInfo.InvariantCulture);
 
                 // The bounds are not swapped here. value1 is the lower bound and value2 the upper,
                 // so "2 is between 3 and 1" fails.
@@ -827,8 +827,8 @@ namespace pickle.core.GherkinStatements
                     return new GherkinStatementResult() { success = false, matched = true, message = "Field Reading Error [b]", ExecuteVia = ExecutionMethod.Calculated };
                 }
 
-                double n1 = Convert.ToDouble(matches[0].Groups[1].Value);
-                double n2 = Convert.ToDouble(matches[0].Groups[2].Value);
+                double n1 = Convert.ToDouble(matches[0].Groups[1].Value, CultureInfo.InvariantCulture);
+                double n2 = Convert.ToDouble(matches[0].Groups[2].Value, CultureInfo.InvariantCulture);
                 var field = matches[0].Groups[3].Value;
 
                 if (onlyCreateIfNotExist && data.exists(field))
@@ -1244,11 +1244,19 @@ namespace pickle.core.GherkinStatements
 
                 // The date is moved before the existence check. When the field already exists, the
                 // moved date is not stored.
+                bool recognised = date1 != DateTime.MinValue;
                 date1 = date1.AddDays(days);
 
                 if (onlyCreateIfNotExist && data.exists(field))
                 {
                     return new GherkinStatementResult() { success = true, matched = true, message = "{" + field + "} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
+                }
+
+                // helpers.ConvertToDate returns DateTime.MinValue for text it cannot read. As in
+                // SelectADate, the check comes after the onlyCreateIfNotExist test.
+                if (!recognised)
+                {
+                    return new GherkinStatementResult() { success = false, matched = true, message = "Date was not recognised!", ExecuteVia = ExecutionMethod.Calculated };
                 }
 
                 var dateT = date1.ToString("dd MMM yyyy");
@@ -1294,11 +1302,19 @@ namespace pickle.core.GherkinStatements
                 }
                 int days = helpers.Rand(dstart, dend);
 
+                bool recognised = date1 != DateTime.MinValue;
                 date1 = date1.AddDays(days);
 
                 if (onlyCreateIfNotExist && data.exists(field))
                 {
                     return new GherkinStatementResult() { success = true, matched = true, message = "{" + field + "} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
+                }
+
+                // helpers.ConvertToDate returns DateTime.MinValue for text it cannot read. As in
+                // SelectADate, the check comes after the onlyCreateIfNotExist test.
+                if (!recognised)
+                {
+                    return new GherkinStatementResult() { success = false, matched = true, message = "Date was not recognised!", ExecuteVia = ExecutionMethod.Calculated };
                 }
 
                 var dateT = date1.ToString("dd MMM yyyy");
@@ -1338,6 +1354,13 @@ namespace pickle.core.GherkinStatements
                 if (onlyCreateIfNotExist && data.exists(field))
                 {
                     return new GherkinStatementResult() { success = true, matched = true, message = "{" + field + "} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
+                }
+
+                // helpers.ConvertToDate returns DateTime.MinValue for text it cannot read. As in
+                // SelectADate, the check comes after the onlyCreateIfNotExist test.
+                if (date1 == DateTime.MinValue)
+                {
+                    return new GherkinStatementResult() { success = false, matched = true, message = "Date was not recognised!", ExecuteVia = ExecutionMethod.Calculated };
                 }
 
                 data.update(field, date2);

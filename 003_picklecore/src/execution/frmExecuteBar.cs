@@ -197,6 +197,7 @@ namespace pickle.core.execution
             execPlan.onCompleted -= ExecPlan_onCompleted;
             execPlan.onCancelled -= ExecPlan_onCancelled;
             execPlan.onNotifyUser -= ExecPlan_onNotifyUser;
+            execPlan.onCancelled -= ExecPlan_onCancelled1;
             execPlan.onCaseCompleted -= ExecPlan_onCaseCompleted;
 
             execPlan.onCycleChanged -= ExecPlan_onCycleChanged;

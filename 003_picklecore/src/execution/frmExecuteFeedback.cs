@@ -137,9 +137,10 @@ namespace pickle.core.execution
                 staThread.SetApartmentState(ApartmentState.STA);
                 staThread.Start();
                 staThread.Join();
-            } catch (Exception)
+                if (threadEx != null) throw threadEx;
+            } catch (Exception ex)
             {
-
+                MessageBox.Show(this, "Could not copy to the clipboard.\r\n\r\n" + ex.Message, "Copy Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

@@ -194,8 +194,10 @@ namespace pickle.core.execution
                 }
             }
             // The filter is applied again so that the cycle matches the boxes checked at the
-            // moment Execute is pressed.
+            // moment Execute is pressed. It lists the scenarios in userNotes; notes the user wrote
+            // take their place.
             testcycle.ApplyFilter();
+            if (!autoGenNotes) { testcycle.userNotes = txtNotes.Text; }
         }
 
         void UpdateTagsSelected()

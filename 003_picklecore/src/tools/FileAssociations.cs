@@ -232,12 +232,12 @@ namespace pickle.core.tools
         private static string GetKeyValue(string keyPath)
         {
             
-            using (var key = Registry.CurrentUser.CreateSubKey(keyPath))
+            using (var key = Registry.CurrentUser.OpenSubKey(keyPath))
             {
                 try
                 {
         
-                    var value = (string)key.GetValue(null);
+                    var value = (string)key?.GetValue(null);
                     if (value == null) value = "--none--";
                     return value;
                 }

@@ -138,7 +138,11 @@ namespace pickle.core.tools
             cpuCounter.CounterName = "% Processor Time";
             cpuCounter.InstanceName = "_Total";
 
+            // A rate needs two samples: the first value of a new counter is always 0.
+            cpuCounter.NextValue();
+            System.Threading.Thread.Sleep(1000);
             string cpuUsage = Math.Round(cpuCounter.NextValue(), 1).ToString() + "%";
+            cpuCounter.Dispose();
 
             return cpuUsage;
         }
