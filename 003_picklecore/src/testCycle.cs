@@ -471,7 +471,7 @@ namespace pickle.core
             }            
 
             //write out template to a temp file (resource)
-            string tmp = System.IO.Path.GetTempFileName() + ".xlsx";
+            string tmp = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".xlsx");
             WiteTemplateToDisk("pickle.core.templates.TestReport.xlsx", tmp);
 
             ExcelEngine excelEngine = new ExcelEngine();
@@ -600,7 +600,7 @@ namespace pickle.core
             }
 
             //write out template to a temp file (resource)
-            string tmp = System.IO.Path.GetTempFileName() + ".xlsx";
+            string tmp = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".xlsx");
             WiteTemplateToDisk("pickle.core.templates.feature.xlsx", tmp);
                                     
             ExcelEngine excelEngine = new ExcelEngine();
@@ -850,15 +850,15 @@ namespace pickle.core
 
         /// <summary>
         /// Encodes the text first and then turns line breaks into &lt;br/&gt;. Doing it in the
-        /// other order would encode the tags themselves. CRLF is replaced before LF so that each
-        /// line break gives a single &lt;br/&gt;.
+        /// other order would encode the tags themselves. CRLF is replaced before LF and CR so that
+        /// each line break gives a single &lt;br/&gt;.
         /// </summary>
         public static string MakeSafeHTML(string text)
         {
             text = WebUtility.HtmlEncode(text);
             text = text.Replace("\r\n", "<br/>");
             text = text.Replace("\n", "<br/>");
-            text = text.Replace("\n", "<br/>");
+            text = text.Replace("\r", "<br/>");
 
             return text;
         }

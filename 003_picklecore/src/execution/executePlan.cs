@@ -329,7 +329,7 @@ namespace pickle.core.execution
                                 }
                                     catch (Exception ex)
                                     {
-                                        //ignore
+                                        ErrHelper.ShowError(parent, ex);
                                     }
                                 }
                                 

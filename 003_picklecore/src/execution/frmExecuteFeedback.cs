@@ -102,9 +102,9 @@ namespace pickle.core.execution
             try
             {
                 System.Diagnostics.Process.Start((string)((ToolStripMenuItem)sender).Tag);
-            } catch (Exception)
+            } catch (Exception ex)
             {
-
+                MessageBox.Show(this, "Could not launch " + (string)((ToolStripMenuItem)sender).Tag + ".\r\n\r\n" + ex.Message, "Launch Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -237,6 +237,7 @@ namespace pickle.core.execution
                     this.Close();
                 }
             }
+            frm.Dispose();
         }
 
         private void cmdParams_Click(object sender, EventArgs e)
@@ -315,6 +316,7 @@ namespace pickle.core.execution
                 lvSteps.Items[s].ForeColor = testCycleUtils.ColorFromStatus(frm.status);
                 lvSteps.Items[s].SubItems[1].Text = testCycleUtils.TextFromStatus(frm.status);
             }
+            frm.Dispose();
         }
 
         private void LoadStepList()

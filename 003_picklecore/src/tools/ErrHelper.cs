@@ -19,6 +19,7 @@ namespace pickle.core.tools
             var f1 = new frmError();
             f1.setError(exc);
             f1.ShowDialog(parent);
+            f1.Dispose();
         }
 
         public static string GetAppVersions()

@@ -109,6 +109,8 @@ namespace pickle.core.tools
         {
             if (disposing && this.components != null)
                 this.components.Dispose();
+            if (disposing)
+                this.wc.Dispose();
             base.Dispose(disposing);
         }
 

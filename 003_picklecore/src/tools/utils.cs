@@ -254,7 +254,7 @@ namespace pickle.core.tools
        
             data = data.Replace(@"\", @"\\");
             data = data.Replace(@"""", @"\""");
-            data = data.Replace(@"'", @"\""");
+            data = data.Replace(@"'", @"\u0027");
 
             data = data.Replace("\r\n", @"\n");
             data = data.Replace("\r", @"\n");
