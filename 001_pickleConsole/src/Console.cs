@@ -122,6 +122,7 @@ namespace pickleConsole
                 proc.WaitForExit(5000);
                 var output = proc.StandardOutput.ReadToEnd();
                 var error = proc.StandardError.ReadToEnd();
+                proc.Dispose();
 
                 if (output == null)
                 {
@@ -186,7 +187,7 @@ namespace pickleConsole
 
         public static string ConEmuReadConsoleOutputText(Process ConsoleProcess)
         {
-            var f1 = System.IO.Path.GetTempFileName();
+            var f1 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
 
 
             // The clipboard is the transfer channel. This needs an STA thread, and prior text is
@@ -197,9 +198,7 @@ namespace pickleConsole
             // before the console copies.
             Clipboard.ContainsText();
 
-            if (ConEmuRunMacro(ConsoleProcess.Id, "Copy(1, 0)") == false) return "";
-
-            var x = Clipboard.GetText();
+            var x = ConEmuRunMacro(ConsoleProcess.Id, "Copy(1, 0)") == false ? "" : Clipboard.GetText();
             if (clip != "")
             {
                 Clipboard.SetText(clip);

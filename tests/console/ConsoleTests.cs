@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace pickle.Tests.console
@@ -81,8 +83,13 @@ namespace pickle.Tests.console
         public void ConEmuCallsFailForAProcessWithoutAConsole()
         {
             var p = Process.GetCurrentProcess();
+            var temps = Directory.GetFiles(Path.GetTempPath(), "tmp*");
+            Clipboard.SetText("the user's text");
             Assert.False(pickleConsole.Console.ConEmuReady(p));
             Assert.Equal("", pickleConsole.Console.ConEmuReadConsoleOutputText(p));
+            // The user's clipboard text is given back and no temp file is left behind.
+            Assert.Equal("the user's text", Clipboard.GetText());
+            Assert.Empty(Directory.GetFiles(Path.GetTempPath(), "tmp*").Except(temps));
             Assert.False(pickleConsole.Console.ConEmuCloseConsole(p));
         }
     }
