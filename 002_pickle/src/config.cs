@@ -21,6 +21,8 @@ namespace pickle
         static string baseKey = Registry.CurrentUser?.ToString() + "\\Software\\pelmelia-net\\pickle";
         public static List<SnippetItem> snippets = new List<SnippetItem>();
         public static List<intelisenseItem> intelisense = new List<intelisenseItem>();
+        // Set while the profile's config.json could not be read, so that it is not written over.
+        static bool profileUnread = false;
         static config()
         {
             AppPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
@@ -283,9 +285,11 @@ namespace pickle
         {
             snippets.Clear();
             intelisense.Clear();
+            profileUnread = false;
             // The app-folder file is loaded first, as built-in items with isuser false. The
             // profile file follows, with user items. A parse error in either file is ignored, and
-            // items added before the error stay in the lists.
+            // items added before the error stay in the lists; a profile file that fails is not
+            // saved over, so its user items are kept.
             if (File.Exists(config.AppPath + "\\config.json"))
             {
                 try
@@ -320,12 +324,13 @@ namespace pickle
                         snippets.Add(new SnippetItem() { name = si.name, script = si.script});
                     }
                 }
-                catch (Exception) { }
+                catch (Exception) { profileUnread = true; }
             }
         }
 
         public static void SaveScriptConfig()
         {
+            if (profileUnread) return;
             jsonConfig jc = new jsonConfig();
             foreach (intelisenseItem ii in intelisense)
             {

@@ -158,9 +158,9 @@ namespace pickle
             {
                 if (project.isBehat || project.isBehat || project.isSeWinium)
                 {
-                    // Runs the project-local runner under vendor\bin, so it only resolves if the
-                    // project's dependencies were installed there.
-                    zvalue = GetCommand(project.fullPath + "\\vendor\\bin\\behat -V --no-ansi","version");
+                    // Runs the project-local runner under vendor\bin from the project folder, so it
+                    // only resolves if the project's dependencies were installed there.
+                    zvalue = GetCommand("vendor\\bin\\behat -V --no-ansi","version",project.fullPath);
                     if (zvalue != null && zvalue.Contains("Behat version"))
                     {
                         pbBehat.Image = pbStockTick.Image;
@@ -198,12 +198,12 @@ namespace pickle
         /// <summary>
         /// Opens a console, waits up to 3000 for CompleteMatchString to appear, then reads and
         /// closes it. The text is returned whether or not the match text was seen, so callers must
-        /// test its content themselves.
+        /// test its content themselves. The console starts in startFolder, or the program's folder.
         /// </summary>
-        private string GetCommand(string command,string CompleteMatchString)
+        private string GetCommand(string command,string CompleteMatchString,string startFolder = null)
         {
             Process pid;
-            pid = Console.OpenStandaloneConsole("Pickle Check Command", config.AppPath, command, true);
+            pid = Console.OpenStandaloneConsole("Pickle Check Command", startFolder ?? config.AppPath, command, true);
             Console.ConEmuReadFindConsoleText(pid, CompleteMatchString, 3000);
             string zLine = Console.ConEmuReadConsoleOutputText(pid);
             Console.ConEmuCloseConsole(pid);

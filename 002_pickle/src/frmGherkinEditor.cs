@@ -744,7 +744,7 @@ namespace pickle
                 // Carries the current line's leading indentation onto the new line, e.g. Enter
                 // after "    Given x" inserts "\r\n    ". \s also matches line breaks, so they are
                 // stripped so only spaces and tabs are added.
-                string whitespaceText = Regex.Match(this.scite.Lines[startPos].Text, @"^[\s|\t]*").Value.Replace("\r", "").Replace("\n", "");
+                string whitespaceText = Regex.Match(this.scite.Lines[startPos].Text, @"^[\s\t]*").Value.Replace("\r", "").Replace("\n", "");
                 e.Text += whitespaceText;
             }
         }

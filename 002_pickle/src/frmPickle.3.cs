@@ -320,12 +320,12 @@ namespace pickle
             {
                 frmGherkinEditor ge = (frmGherkinEditor)ActiveMdiChild;
 
-                // The editor title is HTML-escaped because it goes into the page markup. The
-                // script body below is not escaped.
+                // The editor title and the script body are HTML-escaped because they go into the
+                // page markup.
                 string s = "<head><title>" + core.testCycle.MakeSafeHTML(ge.Text) + "</title><h2>" + core.testCycle.MakeSafeHTML(ge.Text) + "</h2><body>";
 				// Tabs become four non-breaking spaces and each kind of line ending becomes <br/>,
 				// so the printed page keeps the layout of the editor.
-				s += ge.document.Replace("\t", "&nbsp;&nbsp;&nbsp;&nbsp;").Replace(" ","&nbsp;").Replace("\r\n","<br/>").Replace("\n", "<br/>").Replace("\r", "<br/>");
+				s += core.testCycle.MakeSafeHTML(ge.document).Replace("\t", "&nbsp;&nbsp;&nbsp;&nbsp;").Replace(" ","&nbsp;").Replace("\r\n","<br/>").Replace("\n", "<br/>").Replace("\r", "<br/>");
 				s += "</body>";
 				webBrowserPrint.DocumentText = s.Replace("</span>", "</span><br/>");
             }
@@ -816,8 +816,8 @@ namespace pickle
         private void openProject(string path)
         {
             // openProject closes the current project first, so its open files and layout are saved
-            // before they are replaced.
-            ProjectClose();
+            // before they are replaced. Cancel on the save prompt keeps the current project.
+            if (!ProjectClose()) return;
 
             project = new pickleProject(path);
             project.Load();
@@ -1016,7 +1016,7 @@ namespace pickle
                     // path. Only editors whose path matches exactly get a new tab title.
                     if(folderrenamed)  //if folder - change the part of the path for only those items under it
                     {
-                        if (ge.fileName.StartsWith(OldPath))
+                        if (ge.fileName.StartsWith(OldPath + "\\") || ge.fileName.StartsWith(OldPath + "/"))
                         {
                             ge.fileName = ge.fileName.Replace(OldPath, newPath);
                         }

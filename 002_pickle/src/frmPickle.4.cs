@@ -1045,7 +1045,7 @@ namespace pickle
 
         private void mnuEditGotoLine_Click(object sender, EventArgs e)
         {
-            if (typeof(frmGherkinEditor) == ActiveMdiChild.GetType())
+            if (ActiveMdiChild != null && typeof(frmGherkinEditor) == ActiveMdiChild.GetType())
             {
                 frmGherkinEditor gherkin    = (frmGherkinEditor)ActiveMdiChild;
 
@@ -1061,7 +1061,7 @@ namespace pickle
 
         private void mnuEditCopyReportRTF_Click(object sender, EventArgs e)
         {
-            if (typeof(frmResults) == ActiveMdiChild.GetType())
+            if (ActiveMdiChild != null && typeof(frmResults) == ActiveMdiChild.GetType())
             {
                 frmResults results_window   = (frmResults)ActiveMdiChild;
 
@@ -1076,7 +1076,7 @@ namespace pickle
 
         private void mnuEditCopyReportJIRA_Click(object sender, EventArgs e)
         {
-            if (typeof(frmResults) == ActiveMdiChild.GetType())
+            if (ActiveMdiChild != null && typeof(frmResults) == ActiveMdiChild.GetType())
             {
                 frmResults results_window   = (frmResults)ActiveMdiChild;
 

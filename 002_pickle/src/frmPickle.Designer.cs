@@ -24,7 +24,7 @@ namespace pickle
 
         private void mnuEditCopyReportGIT_Click(object sender, System.EventArgs e)
         {
-            if (typeof(frmResults) == this.ActiveMdiChild.GetType())
+            if (this.ActiveMdiChild != null && typeof(frmResults) == this.ActiveMdiChild.GetType())
             {
                 frmResults rep = (frmResults)ActiveMdiChild;
                 System.Windows.Forms.Clipboard.Clear();
@@ -35,7 +35,7 @@ namespace pickle
 
         private void mnuEditCopyReportTFS_Click(object sender, System.EventArgs e)
         {
-            if (typeof(frmResults) == this.ActiveMdiChild.GetType())
+            if (this.ActiveMdiChild != null && typeof(frmResults) == this.ActiveMdiChild.GetType())
             {
                 frmResults rep = (frmResults)ActiveMdiChild;
                 System.Windows.Forms.Clipboard.Clear();
@@ -46,7 +46,7 @@ namespace pickle
 
         private void mnuEditCopyReportMDown_Click(object sender, System.EventArgs e)
         {
-            if (typeof(frmResults) == this.ActiveMdiChild.GetType())
+            if (this.ActiveMdiChild != null && typeof(frmResults) == this.ActiveMdiChild.GetType())
             {
                 frmResults rep = (frmResults)ActiveMdiChild;
                 System.Windows.Forms.Clipboard.Clear();
@@ -56,7 +56,7 @@ namespace pickle
 
         private void mnuEditCopyReportText_Click(object sender, System.EventArgs e)
         {
-            if (typeof(frmResults) == this.ActiveMdiChild.GetType())
+            if (this.ActiveMdiChild != null && typeof(frmResults) == this.ActiveMdiChild.GetType())
             {
                 frmResults rep = (frmResults)ActiveMdiChild;
                 System.Windows.Forms.Clipboard.Clear();
@@ -67,7 +67,7 @@ namespace pickle
 
         private void mnuEditCopyReportHTML_Click(object sender, System.EventArgs e)
         {
-            if (typeof(frmResults) == this.ActiveMdiChild.GetType())
+            if (this.ActiveMdiChild != null && typeof(frmResults) == this.ActiveMdiChild.GetType())
             {
                 frmResults rep = (frmResults)ActiveMdiChild;
                 System.Windows.Forms.Clipboard.Clear();
@@ -368,7 +368,7 @@ namespace pickle
 
         private void mnuEditCopyReportJIRAClassic_Click(object sender, System.EventArgs e)
         {
-            if (typeof(frmResults) == this.ActiveMdiChild.GetType())
+            if (this.ActiveMdiChild != null && typeof(frmResults) == this.ActiveMdiChild.GetType())
             {
                 frmResults rep = (frmResults)ActiveMdiChild;
                 System.Windows.Forms.Clipboard.Clear();
@@ -378,7 +378,7 @@ namespace pickle
 
         private void mnuEditCopyReportJIRATable_Click(object sender, System.EventArgs e)
         {
-            if (typeof(frmResults) == this.ActiveMdiChild.GetType())
+            if (this.ActiveMdiChild != null && typeof(frmResults) == this.ActiveMdiChild.GetType())
             {
                 frmResults rep = (frmResults)ActiveMdiChild;
                 System.Windows.Forms.Clipboard.Clear();

@@ -804,8 +804,9 @@ namespace pickle
             detailCol.Background = new Syncfusion.Drawing.BrushInfo(Syncfusion.Drawing.GradientStyle.BackwardDiagonal, System.Drawing.SystemColors.Highlight, System.Drawing.SystemColors.Highlight);
             detailCol.BorderStyle = BorderStyle.FixedSingle;
 
-            // Columns are cleared first, so repeated calls do not stack duplicate columns.
+            // Columns and nodes are cleared first, so repeated calls do not stack duplicates.
             this.tvResults.Columns.Clear();
+            this.tvResults.Nodes.Clear();
             this.tvResults.Columns.Add(nameCol);
             this.tvResults.Columns.Add(statusCol);
             this.tvResults.Columns.Add(methodCol);
@@ -951,7 +952,7 @@ namespace pickle
 
         private void tabs_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ((frmPickle)this.MdiParent).UpdateView();
+            if (MdiParent != null) ((frmPickle)this.MdiParent).UpdateView();
         }
 
         

@@ -419,7 +419,7 @@ namespace pickle
             {
                 type = NodeType.javascript;
             }
-            if (".txt;.log;.ini;.xml".IndexOf(test) > -1)
+            if (".txt;.log;.ini;.xml;".IndexOf(test) > -1)
             {
                 type = NodeType.other;
             }

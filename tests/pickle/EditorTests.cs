@@ -195,6 +195,9 @@ namespace pickle.Tests.pickle
                 editor.documentSelectionStart = editor.documentSelectionEnd = editor.document.Length;
                 PickleUi.Get<ToolStripDropDownButton>(ui.Main, "cboSnip").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Table").PerformClick();
                 Assert.EndsWith("    | column1 | column2 |\r\n    | value1  | value2  |", editor.document);
+                // Enter at the end of a table row carries its indentation, not its pipes.
+                editor.documentInsertText(editor.document.Length, "\r\n");
+                Assert.EndsWith("| value2  |\r\n    ", editor.document);
 
                 string snippet = "Given a snippet " + Guid.NewGuid();
                 editor.documentInsertText(editor.document.Length, "\r\n" + snippet);
@@ -224,6 +227,21 @@ namespace pickle.Tests.pickle
                 });
                 ui.Click("mnuSnipManage");
                 Assert.DoesNotContain(config.snippets, s => s.script == snippet);
+
+                // A profile file that can't be read is not written over by the next change.
+                string profile = config.profilePath;
+                config.profilePath = System.IO.Path.GetDirectoryName(PickleUi.TempFile("config.json", "{ not json"));
+                try
+                {
+                    config.LoadScriptConfig();
+                    config.AddSnippet("Kept", snippet);
+                    Assert.Equal("{ not json", System.IO.File.ReadAllText(config.profilePath + "\\config.json"));
+                }
+                finally
+                {
+                    config.profilePath = profile;
+                    config.LoadScriptConfig();
+                }
             });
         }
 

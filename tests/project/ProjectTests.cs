@@ -134,6 +134,12 @@ namespace pickle.Tests.project
                 Assert.Equal(dir, ui.Main.project.fullPath);
                 Assert.Equal(plan, ui.Child<frmTestPlan>().testPlanID);
 
+                // Cancel on the save prompt keeps the project and its plan when another project is opened.
+                ui.Answer(DialogResult.Cancel);
+                OpenProject(ui, TempDir());
+                Assert.Equal(dir, ui.Main.project.fullPath);
+                Assert.Equal(plan, ui.Child<frmTestPlan>().testPlanID);
+
                 ui.Answer(DialogResult.No);
                 ui.Click("mnuFileProjectClose");
                 Assert.Null(ui.Main.project);
@@ -183,6 +189,13 @@ namespace pickle.Tests.project
                 Rename(ui, "ctxmnuFolderRename", "specs");
                 Assert.True(Directory.Exists(Path.Combine(dir, "specs", "New Folder")));
                 Assert.Equal(Path.Combine(dir, "specs", "till.feature"), ui.Editor.fileName.Replace('\\', '/'));
+                // A folder renamed beside one whose name begins the same leaves the other's open file alone.
+                string near = Path.Combine(dir, "specs", "New Folder(1)", "near.feature");
+                File.WriteAllText(near, "Feature: Near\r\n");
+                var nearEditor = ui.Open(near);
+                Select(ui, "specs\\New Folder");
+                Rename(ui, "ctxmnuFolderRename", "Old Folder");
+                Assert.Equal(near, nearEditor.fileName);
 
                 Select(ui, "");
                 Rename(ui, "ctxmnuRootRename", "Till Project");
@@ -192,7 +205,7 @@ namespace pickle.Tests.project
                 Select(ui, "specs\\Copy Of example.feature");
                 ui.Click("ctxmnuFileDelete");
                 Assert.False(File.Exists(Path.Combine(dir, "specs", "Copy Of example.feature")));
-                Select(ui, "specs\\New Folder");
+                Select(ui, "specs\\Old Folder");
                 ui.Answer(DialogResult.Yes);
                 ui.Click("cmdProjDelete");
                 Assert.Equal("Delete Folder", ui.Dialogs.Last());
@@ -221,12 +234,13 @@ namespace pickle.Tests.project
                 ui.Main.EnableAutoRefreshProjectStructure = false;
                 Directory.CreateDirectory(Path.Combine(dir, "reports"));
                 File.WriteAllText(Path.Combine(dir, "reports", "notes.txt"), "");
+                File.WriteAllText(Path.Combine(dir, "reports", "notes.xml"), "");
                 System.Threading.Thread.Sleep(300);
                 Application.DoEvents();
                 Assert.Null(Tree(ui).GetNodeFromPath(ui.Main.project.name + "\\reports"));
                 Select(ui, "");
                 ui.Click("cmdProjRefresh");
-                Assert.Equal(new[] { "notes.txt" }, Children(ui, "reports"));
+                Assert.Equal(new[] { "notes.txt", "notes.xml" }, Children(ui, "reports").OrderBy(n => n, StringComparer.Ordinal));
             });
         }
 

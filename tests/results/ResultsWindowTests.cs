@@ -67,6 +67,16 @@ namespace pickle.Tests.results
                 PickleUi.Get<TextBox>(results, "txtDefectDesc").Text = "The form tray is empty.";
                 PickleUi.Get<Button>(results, "cmdApply").PerformClick();
                 Assert.Contains("The form tray is empty.", report.Text);
+
+                // Shown on its own and built twice, the window keeps one node per script and switches tabs.
+                using (var alone = new frmResults { testplan = Results.Plan() })
+                {
+                    alone.GenerateReport();
+                    alone.GenerateReport();
+                    alone.Show();
+                    Assert.Equal(2, Results.Items(PickleUi.Get<MultiColumnTreeView>(alone, "tvResults").Nodes).Length);
+                    PickleUi.Get<TabControl>(alone, "Report").SelectedIndex = 1;
+                }
             });
         }
     
@@ -163,6 +173,15 @@ namespace pickle.Tests.results
                 ui.Click("mnuEditCopyReportHTML");
                 Assert.StartsWith("Version: 0.9\nStartHTML: 000000000000124", (string)Clipboard.GetData(DataFormats.Html));
                 Assert.EndsWith(results.source, (string)Clipboard.GetData(DataFormats.Html));
+
+                // Once every window is closed, the Copy Report As items, still enabled in their disabled menu, do nothing.
+                foreach (Form f in ui.Main.MdiChildren) f.Close();
+                Clipboard.Clear();
+                foreach (ToolStripItem item in PickleUi.Get<ToolStripMenuItem>(ui.Main, "mnuEditCopyReport").DropDownItems)
+                {
+                    item.PerformClick();
+                }
+                Assert.False(Clipboard.ContainsText());
             });
         }
     

@@ -12,17 +12,17 @@ namespace pickle.Tests.tools
     public class ToolsMenuTests
     {
         /// <summary>
-        /// A pickle project that requires behat, with the behat stand-in as its vendor/bin/behat and one feature it can run.
-        /// Composer is told to use no package registry, so it answers without going out.
+        /// A pickle project that requires behat, with the behat stand-in as its vendor/bin/behat and one feature it can run,
+        /// in a folder whose name has a space. Composer is told to use no package registry, so it answers without going out.
         /// </summary>
         private static string BehatProject()
         {
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "Behat Project")).FullName;
             File.WriteAllText(Path.Combine(folder, ".pickle.prjx"), "{\"name\": \"Behat Project\"}");
             File.WriteAllText(Path.Combine(folder, "composer.json"), "{\"require\": {\"behat/behat\": \"^3.8\"}, \"repositories\": [{\"packagist.org\": false}]}");
             string bin = Directory.CreateDirectory(Path.Combine(folder, "vendor", "bin")).FullName;
             File.Copy(Path.Combine(Path.GetDirectoryName(typeof(ToolsMenuTests).Assembly.Location), "behat", "behat"), Path.Combine(bin, "behat"));
-            Process.Start("chmod", "+x " + Path.Combine(bin, "behat")).WaitForExit();
+            Process.Start("chmod", "+x \"" + Path.Combine(bin, "behat") + "\"").WaitForExit();
             Directory.CreateDirectory(Path.Combine(folder, "features", "bootstrap"));
             File.WriteAllText(Path.Combine(folder, "features", "bootstrap", "FeatureContext.php"),
                 "<?php\nuse Behat\\Behat\\Context\\Context;\nclass FeatureContext implements Context\n{\n    private $n;\n" +

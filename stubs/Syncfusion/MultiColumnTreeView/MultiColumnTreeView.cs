@@ -94,6 +94,12 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
             node.tree = tree ?? owner.tree;
             node.tree?.Changed();
         }
+
+        public void Clear()
+        {
+            items.Clear();
+            (tree ?? owner.tree)?.Changed();
+        }
     }
 
     public class TreeNodeAdv
