@@ -50,6 +50,8 @@ namespace pickle
         }
         static void ShowExceptionDetails(Exception Ex)
         {
+            // Before the main window is built, or after it has gone, the error shows on its own.
+            if (pickle == null) { core.tools.ErrHelper.ShowError(null, Ex); return; }
             pickle.ReportError(Ex);
         }
     }

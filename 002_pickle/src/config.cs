@@ -265,7 +265,7 @@ namespace pickle
             {
                 // A project is matched by its path suffix. A match only refreshes the stored name
                 // in place, with no reordering.
-                if (i < projectList.Count() && projectList[i].Contains("|" + pji.fullPath))
+                if (i < projectList.Count() && projectList[i].EndsWith("|" + pji.fullPath))
                 {
                     Registry.SetValue(baseKey, "lastProject" + (i + 1).ToString(), pji.name + "|" + pji.fullPath);
                     return;

@@ -683,8 +683,8 @@ namespace pickle
                         this.scite.EmptyUndoBuffer();
                         this.dirty = false;
                         UpdateParentView();
-                    }catch(Exception){
-                        
+                    }catch(Exception ex){
+                        MessageBox.Show(this, "Failed to reload file.\r\n\r\n" + ex.Message, "File Changed", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                 }

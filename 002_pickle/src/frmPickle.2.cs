@@ -822,10 +822,11 @@ namespace pickle
                             // loading it into DocIO and saving it as Docx. GetTempFileName creates
                             // the empty file first.
                             string tmpReport = System.IO.Path.GetTempFileName();
+                            Syncfusion.DocIO.DLS.WordDocument wordDocument = null;
                             try
                             {
                                 System.IO.File.WriteAllText(tmpReport, tab.GetReport(frmResults.reportFormats.rtf));
-                                var wordDocument = new Syncfusion.DocIO.DLS.WordDocument(tmpReport, Syncfusion.DocIO.FormatType.Rtf);
+                                wordDocument = new Syncfusion.DocIO.DLS.WordDocument(tmpReport, Syncfusion.DocIO.FormatType.Rtf);
 
                                 if (System.IO.File.Exists(sfdReport.FileName))
                                 {
@@ -838,16 +839,20 @@ namespace pickle
                             }
                             catch (Exception ex)
                             {
+                                // A failed save still closes the document and removes the temporary file.
+                                if (wordDocument != null) wordDocument.Close();
+                                System.IO.File.Delete(tmpReport);
                                 MessageBox.Show(this, "The report could not be saved.\r\n\r\n" + ex.Message, "Could not save.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                         else if (Path.GetExtension(sfdReport.FileName).ToUpper() == ".PDF")
                         {
                             string tmpReport = System.IO.Path.GetTempFileName();
+                            Syncfusion.DocIO.DLS.WordDocument wordDocument = null;
                             try
                             {
                                 System.IO.File.WriteAllText(tmpReport, tab.GetReport(frmResults.reportFormats.rtf));
-                                var wordDocument = new Syncfusion.DocIO.DLS.WordDocument(tmpReport, Syncfusion.DocIO.FormatType.Rtf);
+                                wordDocument = new Syncfusion.DocIO.DLS.WordDocument(tmpReport, Syncfusion.DocIO.FormatType.Rtf);
 
                                 if (System.IO.File.Exists(sfdReport.FileName))
                                 {
@@ -865,6 +870,8 @@ namespace pickle
                             }
                             catch (Exception ex)
                             {
+                                if (wordDocument != null) wordDocument.Close();
+                                System.IO.File.Delete(tmpReport);
                                 MessageBox.Show(this, "The report could not be saved.\r\n\r\n" + ex.Message, "Could not save.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }

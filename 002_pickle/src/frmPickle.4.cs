@@ -86,6 +86,7 @@ namespace pickle
                 }
                 catch (Exception ex )
                 {
+                    EnableAutoRefreshProjectStructure = true;
                     MessageBox.Show(this, "Failed to rename folder. " + ex.Message, "Rename Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     e.Cancel            = true;
@@ -109,8 +110,7 @@ namespace pickle
                     }
 
                     // The watcher is suspended around the move for the same reason as in the
-                    // folder branch. If File.Move throws, the watcher stays off until something
-                    // sets the property again.
+                    // folder branch. If File.Move throws, the catch switches it back on.
                     EnableAutoRefreshProjectStructure = false;
                     File.Move(item.fullPath, newFile);
                     EnableAutoRefreshProjectStructure = true;
@@ -133,6 +133,7 @@ namespace pickle
                 }
                 catch (Exception ex)
                 {
+                    EnableAutoRefreshProjectStructure = true;
                     MessageBox.Show(this, "Failed to rename folder. " + ex.Message, "Rename Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     e.Cancel            = true;

@@ -71,7 +71,7 @@ namespace pickle
             {
                 frmResults rep = (frmResults)ActiveMdiChild;
                 System.Windows.Forms.Clipboard.Clear();
-                int len = rep.ExportAsHTML().Length;
+                int len = System.Text.Encoding.UTF8.GetByteCount(rep.ExportAsHTML());
                 int start = 124;
                 int end = start + len;
 
@@ -197,8 +197,9 @@ namespace pickle
             {
                 this.project.TestPlans.clonePlan(pji.fullPath.Replace("$testplan|","").Replace("$",""));
             }
-            catch(System.Exception)
+            catch(System.Exception x)
             {
+                System.Windows.Forms.MessageBox.Show(this, "Failed to clone plan.\r\n\r\n" + x.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
 
             this.project.Save();
@@ -229,9 +230,9 @@ namespace pickle
             {
                 this.project.TestPlans.deletePlan(pji.fullPath.Replace("$testplan|", "").Replace("$", ""));
             }
-            catch (System.Exception)
+            catch (System.Exception x)
             {
-
+                System.Windows.Forms.MessageBox.Show(this, "Failed to delete plan.\r\n\r\n" + x.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
             this.project.Save();
             this.project.RefreshTestPlanNodes(this);

@@ -205,6 +205,8 @@ namespace pickle
             // ".feature;", which is found in the Gherkin list, while ".js;" is not found in
             // ".json;". Without the terminator, ".js" would match inside ".json;".
             string ext = Path.GetExtension(FileName).ToLower() + ";";
+            // A file without an extension gives just ";", which every list holds, so it stays other.
+            if (ext == ";") return result;
 
             if (".feature;.cumber;".IndexOf(ext) > -1)
             {

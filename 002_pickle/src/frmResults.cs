@@ -1091,7 +1091,7 @@ namespace pickle
         private string TxtIndent(int indents, reportFormats format)
         {
             var result = "";
-            result.PadLeft(indents * 2);
+            result = result.PadLeft(indents * 2);
             if (format == reportFormats.git) return result;
             if (format == reportFormats.jira) return result;
             if (format == reportFormats.markdown) return result;

@@ -167,6 +167,7 @@ namespace pickle
             proj.Text = name;
             if (name == "")
             {
+                proj.Text = getDirName(this.fullPath);
                 name = proj.Text;
             }
             pickleProjectItem pji = new pickleProjectItem(this.fullPath, NodeType.root);
