@@ -42,7 +42,7 @@ namespace pickle.automation
                 return pForceScriptLoad;
             }
             set{
-                pForceScriptLoad = true;
+                pForceScriptLoad = value;
             }
         }
 
@@ -268,6 +268,13 @@ namespace pickle.automation
                     pInitDriverFailed = true;
                     return;
                 }
+            }
+
+            // No branch above starts a custom driver, which leaves pdriver unset.
+            if (pdriver == null)
+            {
+                pInitDriverFailed = true;
+                return;
             }
 
             // WaitTimout is in whole seconds and is used for both the implicit element wait and
@@ -620,13 +627,21 @@ namespace pickle.automation
         }
 
         /// <summary>
-        /// Clears both the raw log and the parsed response so that a status check after navigation
-        /// reads the new page's events, not the previous one's.
+        /// Clears both the raw log and the parsed response, and drains the browser's performance
+        /// log of the events it still holds, so that a status check after navigation reads the new
+        /// page's events, not the previous one's.
         /// </summary>
         private void ResetLogs()
         {
             perfLogs = null;
             responseParams = null;
+            try
+            {
+                pdriver.Manage().Logs.GetLog("performance");
+            }
+            catch
+            {
+            }
         }
 
 
@@ -846,7 +861,7 @@ namespace pickle.automation
 
         /// <summary>
         /// The last element is reused only when the lookup string matches exactly what it was found
-        /// by, including any "-Index[n]" suffix added by the indexed GetElement.
+        /// by, including any target and "-Index[n]" suffix added by the indexed GetElement.
         /// </summary>
         internal bool isLastElement(string match)
         {
@@ -1260,8 +1275,8 @@ namespace pickle.automation
         }
 
         /// <summary>
-        /// Index is zero-based. The found element is keyed as match plus "-Index[n]", so "a" at
-        /// index 2 is stored as "a-Index[2]" and reused on the same lookup.
+        /// Index is zero-based. The found element is keyed as match plus its target and "-Index[n]",
+        /// so "a" by Id at index 2 is stored as "a-Id-Index[2]" and reused on the same lookup.
         /// </summary>
         public automationStatus GetElement(string match, int index, elementSearchTarget target)
         {
@@ -1269,7 +1284,7 @@ namespace pickle.automation
             if (!isInit) { return new automationStatus() { message = "Selenium not initialised." }; }
             if (isClosed) { return new automationStatus() { message = "Selenium instance is closed." }; }
 
-            if (isLastElement(match + "-Index[" + index.ToString() + "]"))
+            if (isLastElement(match + "-" + target.ToString() + "-Index[" + index.ToString() + "]"))
             {
                 return new automationStatus() { success = true, message = "found '" + match + "' - matches last element used  -" + target.ToString(), webElement = lastelement };
             }
@@ -1285,7 +1300,7 @@ namespace pickle.automation
                     return new automationStatus() { message = "Element at index does not exist '" + match + "' - " + target.ToString() + " - Index " + index.ToString() };
                 }
 
-                return new automationStatus() { success = true, message = "found '" + match + "' - " + target.ToString() + " - Got element " + index.ToString() + " elements" , webElement = new WebElement(result[index], this, match + "-Index[" + index.ToString() + "]") };
+                return new automationStatus() { success = true, message = "found '" + match + "' - " + target.ToString() + " - Got element " + index.ToString() + " elements" , webElement = new WebElement(result[index], this, match + "-" + target.ToString() + "-Index[" + index.ToString() + "]") };
 
             }
             catch (Exception e)
@@ -1295,7 +1310,7 @@ namespace pickle.automation
         }
 
         /// <summary>
-        /// Uses the first match, so it is stored under "-Index[0]" and does not share the
+        /// Uses the first match, so its key ends in "-Index[0]" and does not share the
         /// last-element cache with the string-only GetElement.
         /// </summary>
         public automationStatus GetElement(string match, elementSearchTarget target)

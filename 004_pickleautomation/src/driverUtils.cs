@@ -29,8 +29,9 @@ namespace pickle.automation
         /// </summary>
         public static string getTextResource(string embedPath, bool removeCRLFTabs)
         {
-            var reader = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream(embedPath));
-            string result = reader.ReadToEnd();
+            string result;
+            using (var reader = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream(embedPath)))
+                result = reader.ReadToEnd();
             if (removeCRLFTabs)
                 result = result.Replace("\r", "").Replace("\n", "").Replace("\t", "");
             return result;
@@ -65,22 +66,26 @@ namespace pickle.automation
         /// </summary>
         public static automDriver SelectWebDriver(automDriver current, string driverPath, Form parent)
         {
-            frmSelectSelenium frm = new frmSelectSelenium();
-            frm.DriverPath = driverPath;
-            frm.driver = current;
-            if (frm.ShowDialog(parent) == DialogResult.OK)
+            using (frmSelectSelenium frm = new frmSelectSelenium())
             {
-                lastSelectedDriver = frm.driver;
-                return frm.driver;
+                frm.DriverPath = driverPath;
+                frm.driver = current;
+                if (frm.ShowDialog(parent) == DialogResult.OK)
+                {
+                    lastSelectedDriver = frm.driver;
+                    return frm.driver;
+                }
+                else return current;
             }
-            else return current;
         }
 
         public static void CheckSelenium(Form parent, string path)
         {
-            frmSeleniumCheck frm = new frmSeleniumCheck();
-            frm.DriverPath = path;
-            frm.ShowDialog(parent);
+            using (frmSeleniumCheck frm = new frmSeleniumCheck())
+            {
+                frm.DriverPath = path;
+                frm.ShowDialog(parent);
+            }
         }
 
 

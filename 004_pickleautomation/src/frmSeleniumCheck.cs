@@ -159,8 +159,9 @@ namespace pickle.automation {
                         if (drv.Version != "" && drv.Version != "" && drv.Version != "Unknown") {
                         if (drv.DriverType == SeleniumTarget.chrome) {
                             // Registry.GetValue returns the supplied default "" when the value is
-                            // absent, and that is what marks the browser version as undetectable.
-                            string cV = (string)Registry.GetValue("HKEY_CURRENT_USER\\Software\\Google\\Chrome\\BLBeacon", "Version", "");
+                            // absent and null when the key is, and both are read as "", which marks
+                            // the browser version as undetectable.
+                            string cV = (string)Registry.GetValue("HKEY_CURRENT_USER\\Software\\Google\\Chrome\\BLBeacon", "Version", "") ?? "";
                             if (cV == "") {
                                 hdr.success = subHdr.success = false;
                                 subHdr.error = "Could not detect chrome version.";
@@ -188,7 +189,7 @@ namespace pickle.automation {
                         }
 
                         if (drv.DriverType == SeleniumTarget.edge_chromium) {
-                            string cV = (string)Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Edge\\BLBeacon", "Version", "");
+                            string cV = (string)Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Edge\\BLBeacon", "Version", "") ?? "";
                             if (cV == "") {
                                 hdr.success = subHdr.success = false;
                                 subHdr.error = "Could not detect edge version.";
@@ -220,7 +221,7 @@ namespace pickle.automation {
 
                         if (drv.DriverType == SeleniumTarget.firefox) {
                             // An empty value name reads the key's default value.
-                            string cV = (string)Registry.GetValue("HKEY_CURRENT_USER\\Software\\Mozilla\\Mozilla Firefox", "", "");
+                            string cV = (string)Registry.GetValue("HKEY_CURRENT_USER\\Software\\Mozilla\\Mozilla Firefox", "", "") ?? "";
                             if (cV == "") {
                                 hdr.success = subHdr.success = false;
                                 subHdr.error = "Could not detect FireFox version.";
@@ -239,9 +240,9 @@ namespace pickle.automation {
                         if (drv.DriverType == SeleniumTarget.ie) {
                             // svcVersion is tried first, and Version is only read when svcVersion
                             // gives nothing.
-                            string cV = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Internet Explorer", "svcVersion", "");
+                            string cV = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Internet Explorer", "svcVersion", "") ?? "";
                             if (cV == "") {
-                                cV = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Internet Explorer", "Version", "");
+                                cV = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Internet Explorer", "Version", "") ?? "";
                             }
                             if (cV == "") {
 
@@ -415,6 +416,7 @@ namespace pickle.automation {
                         if (selDrv.isInit) {
                             log.Add(new SelChecklogEntry() { Text = "Driver Initialised", SubItem = true, Busy = false, success = true });
                         } else {
+                            hdr.success = subHdr.success = false;
                             log.Add(new SelChecklogEntry() { Text = "Driver Initialised", SubItem = true, Busy = false, success = false });
                         }
 
@@ -426,6 +428,7 @@ namespace pickle.automation {
                             log.Add(new SelChecklogEntry() { Text = "Opened Page", SubItem = true, Busy = false, success = true });
                             UpdateConsole();
                         } else {
+                            hdr.success = subHdr.success = false;
                             log.Add(new SelChecklogEntry() { Text = "Opened Page", SubItem = true, Busy = false, success = false, error = status.message });
                             UpdateConsole();
                         }
@@ -439,10 +442,12 @@ namespace pickle.automation {
                                 log.Add(new SelChecklogEntry() { Text = "Page Content Valid", SubItem = true, Busy = false, success = true });
                                 UpdateConsole();
                             } else {
+                                hdr.success = subHdr.success = false;
                                 log.Add(new SelChecklogEntry() { Text = "Page Content Valid", SubItem = true, Busy = false, success = false });
                                 UpdateConsole();
                             }
                         } else {
+                            hdr.success = subHdr.success = false;
                             log.Add(new SelChecklogEntry() { Text = "Read Page", SubItem = true, Busy = false, success = false, error = status.message });
                             UpdateConsole();
                         }
@@ -499,8 +504,9 @@ namespace pickle.automation {
         }
 
         private void LstBrowsers_ItemChecked(object sender, ItemCheckedEventArgs e) {
-            // Start is only enabled while at least one driver is checked.
-            cmdOK.Enabled = (lstBrowsers.CheckedItems.Count>0);
+            // Start is only enabled while at least one driver is checked; the placeholder row has no
+            // Tag and does not count.
+            cmdOK.Enabled = lstBrowsers.CheckedItems.Cast<ListViewItem>().Any(li => li.Tag != null);
         }
 
         private void HtmlCons_LinkClicked(object sender, LinkForwardEventArgs e) {

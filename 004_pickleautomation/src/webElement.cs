@@ -176,10 +176,9 @@ namespace pickle.automation
 		{
 			try
 			{
-				// Visibility is judged only by offsetLeft being non-zero, so an element drawn at
-				// the left edge of its offset parent (offsetLeft 0) reports not visible even when
-				// shown.
-				string js1 = $"return arguments[0].offsetLeft!=0";
+				// Visible means the element has a layout box (display none, on it or an ancestor,
+				// leaves none) and its computed CSS visibility is not hidden.
+				string js1 = $"return arguments[0].getClientRects().length>0 && getComputedStyle(arguments[0]).visibility!='hidden'";
 				if ((bool)driver.rawSeleniumDriver.ExecuteScript(js1, pWE))
 					return new automationStatus() { success = true, message = "Element is visible." };
 				return new automationStatus() { message = "Element is not visible" };
@@ -978,8 +977,8 @@ namespace pickle.automation
 		public automationStatus Check()
 		{
 			// The type attribute is read through GetAttribute<string>, which returns null when the
-			// script throws or the conversion fails; ToLower on null throws here, outside any try.
-			if ((!IsTag("input").success) || (this.GetAttribute<string>("type").ToLower() != "checkbox"))
+			// attribute is absent, the script throws or the conversion fails; null is not a checkbox.
+			if ((!IsTag("input").success) || (this.GetAttribute<string>("type")?.ToLower() != "checkbox"))
 				return new automationStatus() { message = "element is not a checkbox." };
 
 			// https://stackoverflow.com/questions/30888050/check-if-a-checkbox-is-checked-in-selenium
@@ -1002,7 +1001,7 @@ namespace pickle.automation
 		/// <returns>automationStatus object.</returns>
 		public automationStatus Uncheck()
 		{
-			if ((!IsTag("input").success) || (this.GetAttribute<string>("type").ToLower() != "checkbox"))
+			if ((!IsTag("input").success) || (this.GetAttribute<string>("type")?.ToLower() != "checkbox"))
 				return new automationStatus() { message = "element is not a checkbox." };
 
 			try
@@ -1023,7 +1022,7 @@ namespace pickle.automation
 		public automationStatus IsChecked()
 		{
 			// Both the tag and the type must match before the checked state is read.
-			if ((!IsTag("input").success) || (this.GetAttribute<string>("type").ToLower() != "checkbox"))
+			if ((!IsTag("input").success) || (this.GetAttribute<string>("type")?.ToLower() != "checkbox"))
 				return new automationStatus() { message = "element is not a checkbox." };
 
 			try
@@ -1045,7 +1044,7 @@ namespace pickle.automation
 		/// <returns>automationStatus result set.</returns>
 		public automationStatus IsNotChecked()
 		{
-			if ((!IsTag("input").success) || (this.GetAttribute<string>("type").ToLower() != "checkbox"))
+			if ((!IsTag("input").success) || (this.GetAttribute<string>("type")?.ToLower() != "checkbox"))
 				return new automationStatus() { message = "element is not a checkbox." };
 
 			try
@@ -1168,7 +1167,7 @@ namespace pickle.automation
 		public automationStatus WaitUntilVisible(int WaitForSecs)
 		{
 			// Checks run WaitForSecs * 4 times, 200 ms apart; the visibility test is the
-			// offsetLeft check in IsVisible.
+			// layout box and CSS visibility check in IsVisible.
 			for (int Counter = 0; Counter < (WaitForSecs*4); Counter++)
 			{
 				if (IsVisible().success) return new automationStatus() { success = true, message = "Element is visible." };
@@ -1289,10 +1288,9 @@ namespace pickle.automation
 		/// <param name="target">Target.</param>
 		public automationStatus HasElement(string match, elementSearchTarget target)
 		{
-			// Returns the cached last element when the match text alone equals its criteria;
-			// target is not compared, so the same text used with a different search target still
-			// returns the cached element.
-			if (driver.isLastElement(match)) return new automationStatus() { success = true, message = $"found '{match}' - matches last element used  -{target.ToString()}", webElement = driver.lastelement };
+			// Returns the cached last element only when it was found from this element with the
+			// same match text and target; the key holds all three.
+			if (driver.isLastElement($"{pIdefnfiedBy}>{match}-{target}")) return new automationStatus() { success = true, message = $"found '{match}' - matches last element used  -{target.ToString()}", webElement = driver.lastelement };
 			try
 			{
                 // Searches start from this element, so only its descendants are considered.
@@ -1301,7 +1299,7 @@ namespace pickle.automation
 					return new automationStatus() { message = "Could not find '" + match + "' - " + target.ToString() };
                 // Building the new wrapper also sets it as the driver's last element through the
                 // constructor.
-                return new automationStatus() { success = true, message = "found '" + match + "' - " + target.ToString(), webElement = new WebElement(ele, driver, match) };
+                return new automationStatus() { success = true, message = "found '" + match + "' - " + target.ToString(), webElement = new WebElement(ele, driver, $"{pIdefnfiedBy}>{match}-{target}") };
 			}
 			catch (Exception e)
 			{
@@ -1400,10 +1398,10 @@ namespace pickle.automation
 		/// <param name="target">Target.</param>
 		public automationStatus GetElement(string match,int index, elementSearchTarget target)
 		{
-			// Indexed lookups are cached under the key "match-Index[n]", the same string passed as
-			// criteria on the line that builds the result, so the two must stay in step for the
-			// cache to hit.
-			if (driver.isLastElement($"{match}-Index[{index}]")) return new automationStatus() { success = true, message = $"found '{match}' - matches last element used  -{target.ToString()}", webElement = driver.lastelement };
+			// Indexed lookups are cached under this element's key, then "match-target-Index[n]",
+			// the same string passed as criteria on the line that builds the result, so the two
+			// must stay in step for the cache to hit.
+			if (driver.isLastElement($"{pIdefnfiedBy}>{match}-{target}-Index[{index}]")) return new automationStatus() { success = true, message = $"found '{match}' - matches last element used  -{target.ToString()}", webElement = driver.lastelement };
 			try
 			{
 				ReadOnlyCollection<IWebElement> foundElement = pGetElements(match, target);
@@ -1415,7 +1413,7 @@ namespace pickle.automation
 					return new automationStatus() { message = $"Element at index does not exist '{match}' - {target.ToString()} - Index {index}" };
 				// The found element is tagged with the indexed key, and building it also makes it
 				// the driver's last element.
-				return new automationStatus() { success = true, message = $"found '{match}' - {target.ToString()} - Got element {index} elements",webElement = new WebElement(foundElement[index], driver, $"{match}-Index[{index}]") };
+				return new automationStatus() { success = true, message = $"found '{match}' - {target.ToString()} - Got element {index} elements",webElement = new WebElement(foundElement[index], driver, $"{pIdefnfiedBy}>{match}-{target}-Index[{index}]") };
 
 			}
 			catch (Exception e)
@@ -1432,8 +1430,8 @@ namespace pickle.automation
 		/// <param name="target">Target.</param>
 		public automationStatus GetElement(string match, elementSearchTarget target)
 		{
-			// Shorthand for the first match; it is cached under "match-Index[0]", separate from
-			// HasElement's key of the plain match text.
+			// Shorthand for the first match; its key ends in "-Index[0]", separate from
+			// HasElement's key.
 			return GetElement(match, 0, target);
 		}
 

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using pickle.automation;
@@ -34,8 +35,10 @@ namespace pickle.Tests.automation
             }
         }
 
-        [Fact]
-        public void SeleniumCheckListsTheDriversAndShowsTheLogOfItsChecks()
+        [Theory]
+        [InlineData("index.html", "Page Content Valid[Passed]", "Testing Selenium[Passed]")]
+        [InlineData("missing.html", "Page Content Valid[Failed]", "Testing Selenium[Failed]")]
+        public void SeleniumCheckListsTheDriversAndShowsTheLogOfItsChecks(string page, string content, string selenium)
         {
             using (var site = new TestSite())
             {
@@ -43,7 +46,7 @@ namespace pickle.Tests.automation
                 bool logEnd = false;
                 TestSite.RunOnSta(() =>
                 {
-                    var frm = new frmSeleniumCheck() { DriverPath = site.DriverFolder, TestPageURL = site.Url + "index.html" };
+                    var frm = new frmSeleniumCheck() { DriverPath = site.DriverFolder, TestPageURL = site.Url + page };
                     TestSite.WhenShown<frmSeleniumCheck>(f =>
                     {
                         var list = (ListView)f.Controls.Find("lstBrowsers", true)[0];
@@ -62,8 +65,27 @@ namespace pickle.Tests.automation
                 Assert.Equal("Step 3 - Review Results.", step);
                 Assert.True(logEnd);
                 Assert.Contains("Checks Completed.", log);
-                Assert.Contains("Page Content Valid[Passed]", log);
+                Assert.Contains(content, log);
+                Assert.Contains(selenium, log);
             }
+        }
+
+        [Fact]
+        public void SeleniumCheckWithNoDriversKeepsStartDisabled()
+        {
+            bool start = true;
+            TestSite.RunOnSta(() =>
+            {
+                var frm = new frmSeleniumCheck() { DriverPath = Path.Combine(Path.GetTempPath(), "no-such-driver-folder") };
+                TestSite.WhenShown<frmSeleniumCheck>(f =>
+                {
+                    ((ListView)f.Controls.Find("lstBrowsers", true)[0]).Items[0].Checked = true;
+                    start = f.Controls.Find("cmdOK", true)[0].Enabled;
+                    f.Close();
+                });
+                frm.ShowDialog();
+            });
+            Assert.False(start);
         }
     }
 }

@@ -22,6 +22,7 @@ namespace pickle.Tests.automation
 <button id='syn' onclick=""this.textContent='syn clicked'"">syn</button><input id='syntype'>
 <a id='tab' href='/second.html' target='_blank'>Open second tab</a>
 <button id='alert' onclick=""alert('pickled')"">alert</button>
+<div id='box' style='position:relative'><b id='edge'>edge</b> <i id='hid' class='b' style='visibility:hidden'>hidden</i></div>
 <div id='far' style='margin-top:5000px'>far away</div>
 </body></html>";
 

@@ -39,12 +39,13 @@ namespace pickle.Tests.automation
         }
 
         [Fact]
-        public void WebDriverWithAMissingDriverFolderRefusesToNavigate()
+        public void WebDriverWithAMissingDriverFolderOrACustomDriverRefusesToNavigate()
         {
             var drv = new driverUtils.automDriver() { DriverType = SeleniumTarget.chrome, AutomationType = AutomationType.Selenium };
             var web = new WebDriver(drv, Path.Combine(Path.GetTempPath(), "no-such-driver-folder"), "", false, false);
             Assert.False(web.isInit);
             Assert.Equal("Selenium not initialised.", web.NavigateTo("http://127.0.0.1/").message);
+            Assert.False(new WebDriver(new driverUtils.automDriver(), Path.GetTempPath(), "", false, false).isInit);
         }
 
         [Fact]
@@ -57,12 +58,14 @@ namespace pickle.Tests.automation
                 try
                 {
                     Assert.True(web.isInit);
+                    Assert.True(web.NavigateTo(site.Url + "missing.html").success);
                     Assert.True(web.NavigateTo(site.Url + "index.html").success);
                     var status = web.StatusCodeIs(200);
                     Assert.True(status.success, status.message);
                     Assert.Contains("Pickle Automation Unit Test", web.GetSource().data);
 
                     Assert.True(web.GetElement("title", elementSearchTarget.ClassName).success);
+                    Assert.True(web.GetElement("title", elementSearchTarget.TagName).webElement.IsTag("title").success);
                     Assert.True(web.GetElement("#go", elementSearchTarget.CssSelector).success);
                     Assert.True(web.GetElement("Open second tab", elementSearchTarget.LinkText).success);
                     Assert.True(web.GetElement("second", elementSearchTarget.PartialLinkText).success);
@@ -73,6 +76,18 @@ namespace pickle.Tests.automation
                     Assert.True(web.GetElement("who", elementSearchTarget.Name).webElement.SendKeys("Bob").success);
                     Assert.True(web.GetElement("go", elementSearchTarget.Id).webElement.Click().success);
                     Assert.Equal("Hello Bob", web.GetElement("out", elementSearchTarget.Id).webElement.getInnerText().data);
+                    Assert.Equal("element is not a checkbox.", web.GetElement("who", elementSearchTarget.Id).webElement.Check().message);
+
+                    var body = web.GetElement("body", elementSearchTarget.TagName).webElement;
+                    var box = web.GetElement("box", elementSearchTarget.Id).webElement;
+                    Assert.True(body.HasElement("*", elementSearchTarget.CssSelector).webElement.IsTag("h1").success);
+                    Assert.True(box.HasElement("*", elementSearchTarget.CssSelector).webElement.IsTag("b").success);
+                    box.HasElement("b", elementSearchTarget.TagName);
+                    Assert.True(box.HasElement("b", elementSearchTarget.ClassName).webElement.IsTag("i").success);
+                    Assert.True(body.GetElement("*", elementSearchTarget.CssSelector).webElement.IsTag("h1").success);
+                    Assert.True(box.GetElement("*", elementSearchTarget.CssSelector).webElement.IsTag("b").success);
+                    Assert.True(web.GetElement("edge", elementSearchTarget.Id).webElement.IsVisible().success);
+                    Assert.False(web.GetElement("hid", elementSearchTarget.Id).webElement.IsVisible().success);
 
                     var syn = web.GetElement("syn", elementSearchTarget.Id).webElement;
                     Assert.True(syn.SyntheticEvents.Click().success);

@@ -21,6 +21,11 @@ namespace pickle.Tests.execution
     Then ""{greeting}"" equals ""Hello Ann""
     And the greeting reads ""Hello Ann""
     And I should see ""Goodbye Ann""
+
+  @javascript
+  Scenario: Attach to a text field
+    Given I go to ""%url%index.html""
+    When I attach the file ""greeting.json"" to ""who""
 ";
 
         const string FeaturesJs =
@@ -53,6 +58,8 @@ window.pickleGreeting = function (element, args) {
                 Assert.Equal(ExecutionMethod.Calculated, steps[6].method);
                 Assert.Equal("Hello Ann", tc.dynamicData.getValue("greeting"));
                 Assert.Equal(testStatus.Failed, steps[8].status);
+                // "who" has no type attribute, so it is no file field.
+                Assert.Contains("is not an of type 'file'", tc.testCases[1].testSteps[1].userNotes);
                 Assert.Equal(testStatus.Failed, tc.status);
                 Assert.Equal(site.DriverFolder, tc.driverLocation);
             }

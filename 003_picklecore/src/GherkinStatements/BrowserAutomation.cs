@@ -1296,9 +1296,8 @@ namespace pickle.core.GherkinStatements
                     return new GherkinStatementResult() { success = false, matched = true, message = "Could not match '" + element + "'  to name/id/xpath/css selector/link text.", ExecuteVia = ExecutionMethod.AutoWeb };
                 if (msg.webElement.IsTag("input").success == false)
                     return new GherkinStatementResult() { success = false, matched = true, message = "Element '" + element + "'  is not an input element.", ExecuteVia = ExecutionMethod.AutoWeb };
-                // Reading "type" assumes the attribute comes back non-null. An exception here ends
-                // in the outer catch.
-                if (msg.webElement.GetAttribute<string>("type").ToLower() != "file")
+                // An input without a type attribute reads as null, and is no file field.
+                if (msg.webElement.GetAttribute<string>("type")?.ToLower() != "file")
                     return new GherkinStatementResult() { success = false, matched = true, message = "Element '" + element + "'  is not an of type 'file'.", ExecuteVia = ExecutionMethod.AutoWeb };
                 if (System.IO.File.Exists(filename) == false)
                     return new GherkinStatementResult() { success = false, matched = true, message = "The file '" + filename + "'  does not exist.", ExecuteVia = ExecutionMethod.AutoWeb };
