@@ -323,9 +323,9 @@ namespace pickle
                 // The editor title and the script body are HTML-escaped because they go into the
                 // page markup.
                 string s = "<head><title>" + core.testCycle.MakeSafeHTML(ge.Text) + "</title><h2>" + core.testCycle.MakeSafeHTML(ge.Text) + "</h2><body>";
-				// Tabs become four non-breaking spaces and each kind of line ending becomes <br/>,
-				// so the printed page keeps the layout of the editor.
-				s += core.testCycle.MakeSafeHTML(ge.document).Replace("\t", "&nbsp;&nbsp;&nbsp;&nbsp;").Replace(" ","&nbsp;").Replace("\r\n","<br/>").Replace("\n", "<br/>").Replace("\r", "<br/>");
+				// MakeSafeHTML turns each kind of line ending into <br/>, and tabs become four
+				// non-breaking spaces, so the printed page keeps the layout of the editor.
+				s += core.testCycle.MakeSafeHTML(ge.document).Replace("\t", "&nbsp;&nbsp;&nbsp;&nbsp;").Replace(" ","&nbsp;");
 				s += "</body>";
 				webBrowserPrint.DocumentText = s.Replace("</span>", "</span><br/>");
             }
