@@ -17,9 +17,9 @@ namespace pickleConsole
         {
             // Paths resolve against the folder of this assembly, not the working folder, so the
             // conEmu subfolder must ship next to the DLL.
-            var mydocs = Path.GetFullPath(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
-            conPath = mydocs + @"\conEmu\conEmu.exe";
-            conCPath = mydocs + @"\conEmu\conEmuC.exe";
+            var folder = Path.GetFullPath(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
+            conPath = folder + @"\conEmu\conEmu.exe";
+            conCPath = folder + @"\conEmu\conEmuC.exe";
             // Only the GUI executable decides the mode. When it is present the mode is always x86,
             // so x64 is never set here.
             if (File.Exists(conPath) == true)
@@ -154,8 +154,8 @@ namespace pickleConsole
                 setupConsole();
             }
             // A reply containing "Yes" from conEmuC means the console of that process is active.
-            var x = GetCommandOutput(Path.GetTempPath(), conCPath, "-guimacro:" + ConsoleProcess.Id.ToString() + " IsConsoleActive()");
-            if (x != null && x.Contains("Yes"))
+            var reply = GetCommandOutput(Path.GetTempPath(), conCPath, "-guimacro:" + ConsoleProcess.Id.ToString() + " IsConsoleActive()");
+            if (reply != null && reply.Contains("Yes"))
                 return true;
             else
                 return false;
@@ -173,9 +173,9 @@ namespace pickleConsole
 
             // Backslashes are doubled for the macro text, so C:\temp is sent as C:\\temp.
             command =  command.Replace(@"\", @"\\");
-            var x = GetCommandOutput(Path.GetTempPath(), conCPath, "-guimacro:" + pid.ToString() + " " + command);
+            var reply = GetCommandOutput(Path.GetTempPath(), conCPath, "-guimacro:" + pid.ToString() + " " + command);
             // Success is judged only by "OK" appearing in the reply.
-            if (x != null && x.Contains("OK"))
+            if (reply != null && reply.Contains("OK"))
                 return true;
             else
                 return false;
@@ -187,9 +187,6 @@ namespace pickleConsole
 
         public static string ConEmuReadConsoleOutputText(Process ConsoleProcess)
         {
-            var f1 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
-
-
             // The clipboard is the transfer channel. This needs an STA thread, and prior text is
             // restored only when it was non-empty.
             var clip = Clipboard.GetText();
@@ -198,12 +195,12 @@ namespace pickleConsole
             // before the console copies.
             Clipboard.ContainsText();
 
-            var x = ConEmuRunMacro(ConsoleProcess.Id, "Copy(1, 0)") == false ? "" : Clipboard.GetText();
+            var text = ConEmuRunMacro(ConsoleProcess.Id, "Copy(1, 0)") == false ? "" : Clipboard.GetText();
             if (clip != "")
             {
                 Clipboard.SetText(clip);
             }
-            return x;
+            return text;
         }
         public static bool ConEmuReadFindConsoleText(Process ConsoleProcess, string searchText, int timeOutMS)
         {
@@ -226,8 +223,7 @@ namespace pickleConsole
 
         public static string GetConsoleOutput(string title, string startFolder, string command, string arguments)
         {
-            var cp = OpenStandaloneConsole(title, startFolder);
-            string pid = cp.Id.ToString();
+            OpenStandaloneConsole(title, startFolder);
 
             return "";
         }
