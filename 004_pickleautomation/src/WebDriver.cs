@@ -168,7 +168,6 @@ namespace pickle.automation
             {
                 try
                 {
-                    var prefs = new ChromePerformanceLoggingPreferences();
                     var options = new ChromeOptions();
 
                     var perflogs = new ChromePerformanceLoggingPreferences();
@@ -251,7 +250,6 @@ namespace pickle.automation
             {
                 try
                 {
-                    var prefs = new ChromePerformanceLoggingPreferences();
                     var options = new EdgeOptions();
                     // UseChromium selects the Chromium-based Edge driver from the Edge Selenium
                     // Tools package rather than the legacy Edge driver used above.

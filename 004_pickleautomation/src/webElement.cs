@@ -357,7 +357,7 @@ namespace pickle.automation
 			{
 				// setAttribute returns undefined, so nothing is read back from this call; success
 				// only means the script did not throw.
-				var s = driver.rawSeleniumDriver.ExecuteScript("return arguments[0].setAttribute(arguments[1], arguments[2])", pWE, attribute, value);
+				driver.rawSeleniumDriver.ExecuteScript("return arguments[0].setAttribute(arguments[1], arguments[2])", pWE, attribute, value);
 				return new automationStatus() { success = true, message = $"Set attribute {{{attribute}}} to '{value}'." };
 			}
 			catch (Exception e)
