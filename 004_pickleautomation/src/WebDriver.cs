@@ -124,8 +124,7 @@ namespace pickle.automation
             get {
                 try
                 {
-                    Uri nURI = new Uri(pdriver.Url);
-                    return nURI;
+                    return new Uri(pdriver.Url);
                 }
                 catch (Exception)
                 {

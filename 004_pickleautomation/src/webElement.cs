@@ -696,8 +696,7 @@ namespace pickle.automation
 			{
 				// Location is relative to the page; failures are rethrown wrapped, unlike the
 				// status returning methods.
-				var ptl = pWE.Location;
-				return ptl.X;
+				return pWE.Location.X;
 			}
 			catch (Exception e) { throw new Exception("Call to get location failed.", e); }
 		}
@@ -710,8 +709,7 @@ namespace pickle.automation
 		{
 			try
 			{
-				var ptl = pWE.Location;
-				return ptl.Y;
+				return pWE.Location.Y;
 			}
 			catch (Exception e) { throw new Exception("Call to get location failed.", e); }
 		}
@@ -724,8 +722,7 @@ namespace pickle.automation
 		{
 			try
 			{
-				var ptl = pWE.Size;
-				return ptl.Width;
+				return pWE.Size.Width;
 			}
 			catch (Exception e) { throw new Exception("Call to get size failed.", e); }
 		}
@@ -738,8 +735,7 @@ namespace pickle.automation
 		{
 			try
 			{
-				var ptl = pWE.Size;
-				return ptl.Height;
+				return pWE.Size.Height;
 			}
 			catch (Exception e) { throw new Exception("Call to get size failed.", e); }
 		}
