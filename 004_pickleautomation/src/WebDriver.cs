@@ -175,7 +175,7 @@ namespace pickle.automation
                     string cats = "toplevel,disabled-by-default-devtools.timeline.frame,blink.console,disabled-by-default-devtools.timeline,benchmark";
                     perflogs.AddTracingCategories(new string[] { cats });
                     options.PerformanceLoggingPreferences = perflogs;
-                    ((DriverOptions)options).SetLoggingPreference("performance", OpenQA.Selenium.LogLevel.All);
+                    options.SetLoggingPreference("performance", OpenQA.Selenium.LogLevel.All);
 
                     //unfotunately because of newtonsoft library conflicts on Loading from dlls it requires us to access a private field... see, https://github.com/PowerShell/PowerShell/issues/3168
                     var instance = typeof(CapabilityType).GetField("LoggingPreferences", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
@@ -219,7 +219,7 @@ namespace pickle.automation
                 {
                     var options = new FirefoxOptions();
 
-                    ((DriverOptions)options).SetLoggingPreference("performance", OpenQA.Selenium.LogLevel.All);
+                    options.SetLoggingPreference("performance", OpenQA.Selenium.LogLevel.All);
 
                     // The 20 second value is the command timeout for talking to geckodriver,
                     // separate from the page timeouts set below.
@@ -414,7 +414,7 @@ namespace pickle.automation
             checkIfDefaultScriptLoaded();
             try
             {
-               ((IJavaScriptExecutor)pdriver).ExecuteScript(script);
+               pdriver.ExecuteScript(script);
             }
             catch (Exception)
             {
@@ -433,7 +433,7 @@ namespace pickle.automation
             object resp;
             try
             {
-                resp = ((IJavaScriptExecutor)pdriver).ExecuteScript(script);
+                resp = pdriver.ExecuteScript(script);
             }
             catch (Exception)
             {
@@ -452,7 +452,7 @@ namespace pickle.automation
             checkIfDefaultScriptLoaded();
             try
             {
-                object resp = ((IJavaScriptExecutor)pdriver).ExecuteScript(script, args);
+                object resp = pdriver.ExecuteScript(script, args);
                 if (resp == null)
                 {
                     return default(T);
