@@ -178,12 +178,12 @@ namespace pickle.automation
                     options.SetLoggingPreference("performance", OpenQA.Selenium.LogLevel.All);
 
                     //unfotunately because of newtonsoft library conflicts on Loading from dlls it requires us to access a private field... see, https://github.com/PowerShell/PowerShell/issues/3168
-                    var instance = typeof(CapabilityType).GetField("LoggingPreferences", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
+                    var loggingPreferencesField = typeof(CapabilityType).GetField("LoggingPreferences", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
                     // The logging capability key is replaced with the "goog:loggingPrefs" name
                     // before the ChromeDriver is created, so this assignment has to stay ahead of
                     // the constructor call or the performance log request would be sent under the
                     // old key.
-                    instance.SetValue(null, "goog:loggingPrefs");
+                    loggingPreferencesField.SetValue(null, "goog:loggingPrefs");
 
                     if (ByPassCrossIFrameSecurity)
                     {

@@ -753,11 +753,11 @@ namespace pickle.automation
 			{
 				// Location and Size are read again on each use; each read is a separate driver
 				// call.
-				var d = pWE.Location.X + pWE.Size.Width;
-				var u = pWE.Location.Y + pWE.Size.Height;
+				var right = pWE.Location.X + pWE.Size.Width;
+				var bottom = pWE.Location.Y + pWE.Size.Height;
 				// Edges are inclusive: x > left - 1 means x >= left, and x < right + 1 means x <=
 				// right. E.g. left 10, width 20 accepts x from 10 to 30.
-				if ((x > pWE.Location.X - 1) && (x < d + 1) && (y > pWE.Location.Y - 1) && (y < u + 1))
+				if ((x > pWE.Location.X - 1) && (x < right + 1) && (y > pWE.Location.Y - 1) && (y < bottom + 1))
 					return new automationStatus() { success = true, message = $"Element is at location [{x},{y}]." };
 				else
 					return new automationStatus() { message = $"Element is not at location [{x},{y}]." };
