@@ -827,10 +827,10 @@ namespace pickle
             failPoint.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.Failed);
             skipPoint.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.Skipped);
 
-            // x is not reset for each script, so scenario labels stay unique across the whole
+            // scenarioNo is not reset for each script, so scenario labels stay unique across the whole
             // plan. Example: "Scenario #1:7" is the seventh scenario overall, not the seventh in
             // script 1.
-            int x = 1;
+            int scenarioNo = 1;
             int i = 0;
 
             core.testPlanScript script = this.testplan.GetScriptByExecutionOrder(i);
@@ -839,7 +839,7 @@ namespace pickle
             {
                 // THis is the section for each test script
                 
-                TreeNodeAdv tp = CreateNode(10, script.Name, script.GetScriptTestStatus(), core.ExecutionMethod.AUTOMATIC, "", script);
+                TreeNodeAdv scriptNode = CreateNode(10, script.Name, script.GetScriptTestStatus(), core.ExecutionMethod.AUTOMATIC, "", script);
 
                 foreach (core.testCase test in script.testCycle.testCases)
                 {
@@ -848,31 +848,31 @@ namespace pickle
                     if (test.Ignore == false)
                     {
                         // THis is the first level node - the test case
-                        failPoint.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + x.ToString(), test.Failed);
-                        passPoint.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + x.ToString(), test.Passed);
+                        failPoint.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + scenarioNo.ToString(), test.Failed);
+                        passPoint.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + scenarioNo.ToString(), test.Passed);
                         // Every step not counted as passed or failed is plotted as skipped.
                         // Example: 10 steps with 6 passed and 2 failed plot 2 skipped.
-                        skipPoint.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + x.ToString(), test.testSteps.Count - (test.Passed + test.Failed));
+                        skipPoint.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + scenarioNo.ToString(), test.testSteps.Count - (test.Passed + test.Failed));
 
                         // The details cell summarises the counts, for example "  P:6, F:2, Sk:2"
                         // for ten steps.
-                        TreeNodeAdv t = CreateNode(1, test.text, test.status, core.ExecutionMethod.AUTOMATIC, "  P:" + test.Passed.ToString() + ", F:" + test.Failed.ToString() + ", Sk:" + (test.testSteps.Count - (test.Passed + test.Failed)).ToString(), test);
-                        tp.Nodes.Add(t);
+                        TreeNodeAdv caseNode = CreateNode(1, test.text, test.status, core.ExecutionMethod.AUTOMATIC, "  P:" + test.Passed.ToString() + ", F:" + test.Failed.ToString() + ", Sk:" + (test.testSteps.Count - (test.Passed + test.Failed)).ToString(), test);
+                        scriptNode.Nodes.Add(caseNode);
 
                         foreach (core.testStep step in test.testSteps)
                         {
 
                             // This is then every other level (step)
-                            t.Nodes.Add(CreateNode(2, step.text, step.status, step.method, "  " + step.userNotes, step));
+                            caseNode.Nodes.Add(CreateNode(2, step.text, step.status, step.method, "  " + step.userNotes, step));
 
                         }
-                        x++;
+                        scenarioNo++;
                     }
                 }
 
 
 
-                this.tvResults.Nodes.Add(tp);
+                this.tvResults.Nodes.Add(scriptNode);
 
                 i++;
                 script = this.testplan.GetScriptByExecutionOrder(i);
@@ -904,26 +904,26 @@ namespace pickle
             nis = new TreeNodeAdvSubItem(status.ToString());
             // The method text and its colour are filled only for step nodes (icon set 2). Script
             // and scenario nodes get an empty method cell.
-            nid = new TreeNodeAdvSubItem( (iconSet == 2)? method.ToString():"" );
-            nim = new TreeNodeAdvSubItem(details);
+            nim = new TreeNodeAdvSubItem( (iconSet == 2)? method.ToString():"" );
+            nid = new TreeNodeAdvSubItem(details);
 
 
             nis.Background = core.testCycleUtils.BrushFromStatus(status);
             
             if (iconSet == 2)
             {
-                nid.Background = core.testCycleUtils.BrushFromExecutionMethod(method);
+                nim.Background = core.testCycleUtils.BrushFromExecutionMethod(method);
             }
 
             nis.TextColor = Color.White;
             nis.Alignment = StringAlignment.Center;
-            nid.Alignment = StringAlignment.Center;        
+            nim.Alignment = StringAlignment.Center;        
 
             // Sub-items are added in column order after Name: status, then method, then details.
             // They must match the column order set up in GenerateReport.
             node.SubItems.Add(nis);            
-            node.SubItems.Add(nid);
             node.SubItems.Add(nim);
+            node.SubItems.Add(nid);
 
             // The image index is the block for the icon set plus the status value. Each block is
             // five images, and within a block the images are ordered pass, error, skip, NR, warn,
