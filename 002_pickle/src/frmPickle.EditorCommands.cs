@@ -333,8 +333,8 @@ namespace pickle
 
             if (ActiveMdiChild.GetType() == typeof(frmResults))
             {
-                frmResults ge = (frmResults)ActiveMdiChild;
-                webBrowserPrint.DocumentText = ge.source;
+                frmResults rep = (frmResults)ActiveMdiChild;
+                webBrowserPrint.DocumentText = rep.source;
             }
         }
 

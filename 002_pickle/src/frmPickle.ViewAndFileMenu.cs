@@ -935,20 +935,20 @@ namespace pickle
             }
             if (typeof(frmResults) == this.ActiveMdiChild.GetType())
             {
-                frmResults ge = (frmResults)this.ActiveMdiChild;
+                frmResults rep = (frmResults)this.ActiveMdiChild;
 
                 // Rich text is tried first. Only when CopyRTF returns false is HTML placed on the
                 // clipboard, with plain-text and Unicode copies so that non-HTML targets can paste
                 // it.
-                if (!ge.CopyRTF())
+                if (!rep.CopyRTF())
                 {
-                    var html = core.tools.utils.HTMLtoClipboardFormat(ge.source);
+                    var html = core.tools.utils.HTMLtoClipboardFormat(rep.source);
 
                     DataObject dataObject = new DataObject();
 
                     dataObject.SetData(DataFormats.Html, html);
-                    dataObject.SetData(DataFormats.Text, ge.sourceAsText);
-                    dataObject.SetData(DataFormats.UnicodeText, ge.sourceAsText);
+                    dataObject.SetData(DataFormats.Text, rep.sourceAsText);
+                    dataObject.SetData(DataFormats.UnicodeText, rep.sourceAsText);
 
                     // SetDataObject without the copy flag keeps the data only while this
                     // application is running.
