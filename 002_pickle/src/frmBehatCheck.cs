@@ -94,13 +94,13 @@ namespace pickle
             if (zvalue != null)
             {
                 Regex rgxNodeValue = new Regex("v(\\d*\\.\\d*\\.\\d*)");
-                MatchCollection gitmatches = rgxNodeValue.Matches(zvalue);
-                if (gitmatches.Count > 0)
+                MatchCollection nodematches = rgxNodeValue.Matches(zvalue);
+                if (nodematches.Count > 0)
                 {
                     pbNode.Image = pbStockTick.Image;
                     lblNodeStatus.Text = "Found NodeJS.";
                     lblNodeStatus.ForeColor = System.Drawing.Color.DarkGreen;
-                    lblNodeStatus.Text = lblNodeStatus.Text + " Version " + gitmatches[0].Groups[1].Value + ".";
+                    lblNodeStatus.Text = lblNodeStatus.Text + " Version " + nodematches[0].Groups[1].Value + ".";
                 }
                  else
                 {
@@ -202,11 +202,11 @@ namespace pickle
         /// </summary>
         private string GetCommand(string command,string CompleteMatchString,string startFolder = null)
         {
-            Process pid;
-            pid = Console.OpenStandaloneConsole("Pickle Check Command", startFolder ?? config.AppPath, command, true);
-            Console.ConEmuReadFindConsoleText(pid, CompleteMatchString, 3000);
-            string zLine = Console.ConEmuReadConsoleOutputText(pid);
-            Console.ConEmuCloseConsole(pid);
+            Process consoleProcess;
+            consoleProcess = Console.OpenStandaloneConsole("Pickle Check Command", startFolder ?? config.AppPath, command, true);
+            Console.ConEmuReadFindConsoleText(consoleProcess, CompleteMatchString, 3000);
+            string zLine = Console.ConEmuReadConsoleOutputText(consoleProcess);
+            Console.ConEmuCloseConsole(consoleProcess);
             return zLine;
         }
 
