@@ -740,11 +740,11 @@ namespace pickle
         {
             if (e.Text.EndsWith("\r") || e.Text.EndsWith("\n"))
             {
-                int startPos = this.scite.LineFromPosition(e.Position);
+                int line = this.scite.LineFromPosition(e.Position);
                 // Carries the current line's leading indentation onto the new line, e.g. Enter
                 // after "    Given x" inserts "\r\n    ". \s also matches line breaks, so they are
                 // stripped so only spaces and tabs are added.
-                string whitespaceText = Regex.Match(this.scite.Lines[startPos].Text, @"^[\s\t]*").Value.Replace("\r", "").Replace("\n", "");
+                string whitespaceText = Regex.Match(this.scite.Lines[line].Text, @"^[\s\t]*").Value.Replace("\r", "").Replace("\n", "");
                 e.Text += whitespaceText;
             }
         }

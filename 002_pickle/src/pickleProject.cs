@@ -368,12 +368,12 @@ namespace pickle
         private string getDirName(string dir)
         {
 
-            string[] temp = dir.Split('\\', '/');
+            string[] parts = dir.Split('\\', '/');
             if (dir == "") return "[Unspecified]";
-            string name = temp[temp.Count() - 1];
+            string name = parts[parts.Count() - 1];
             if (name == "")
             {
-                name = temp[temp.Count() - 2];
+                name = parts[parts.Count() - 2];
             }
             return name;
 
