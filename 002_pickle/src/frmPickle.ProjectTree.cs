@@ -652,8 +652,6 @@ namespace pickle
             if (tvProject.SelectedNodes.Count != 1)
                 return;
 
-            pickleProjectItem item = (pickleProjectItem)tvProject.SelectedNode.TagObject;
-
             if (e.KeyCode == Keys.Delete )
             {
                 DeleteProjectItem();
@@ -830,7 +828,7 @@ namespace pickle
             // pixels below its top.
             if (p.Y < 1 || p.X < 1  )
             {
-                p.X = tvProject.SelectedNode.Bounds.Left + (int)System.Math.Floor((decimal)(tvProject.SelectedNode.Bounds.Width / 2));
+                p.X = tvProject.SelectedNode.Bounds.Left + tvProject.SelectedNode.Bounds.Width / 2;
                 p.Y = tvProject.SelectedNode.Bounds.Top + 5;
             }
 

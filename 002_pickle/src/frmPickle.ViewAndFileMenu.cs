@@ -212,7 +212,6 @@ namespace pickle
                 }
                 if (typeof(frmTestPlan) == this.ActiveMdiChild.GetType())
                 {
-                    frmTestPlan tab = (frmTestPlan)this.ActiveMdiChild;
                     mnuEditUncomment.Enabled = false;
                     mnuEditComment.Enabled = false;
                     this.mnuViewOutput.Visible = false;
@@ -268,7 +267,6 @@ namespace pickle
                 }
                 if (typeof(frmResults) == this.ActiveMdiChild.GetType())
                 {
-                    frmResults tab = (frmResults)this.ActiveMdiChild;
                     mnuEditUncomment.Enabled = false;
                     mnuEditComment.Enabled = false;
                     this.mnuViewOutput.Visible = false;

@@ -133,7 +133,6 @@ namespace pickle
         private void updateWindowList()
         {
             int i;
-            List<string> paths = config.RecentPaths;
             mnuViewWindows.DropDownItems.Clear();
 
             int c = 0;
@@ -306,8 +305,7 @@ namespace pickle
                                 // disk. Undo history is cleared so undo cannot step back into the
                                 // discarded text, and the dirty flag is reset because the buffer
                                 // now matches the file.
-                                string x = File.ReadAllText(FileName);
-                                e.document = x;
+                                e.document = File.ReadAllText(FileName);
                                 e.documentClearUndo();
                                 e.dirty = false;
                                 UpdateView();
@@ -325,9 +323,7 @@ namespace pickle
 
 
                 ed.Text = Path.GetFileName(FileName);
-                string buf = File.ReadAllText(FileName);
-
-                ed.document = buf;
+                ed.document = File.ReadAllText(FileName);
                 // Undo history is cleared right after loading so the first undo cannot remove the
                 // whole file. The file name is assigned only after a successful read, so a failed
                 // read leaves no editor bound to the path.
