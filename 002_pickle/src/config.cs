@@ -396,8 +396,7 @@ namespace pickle
 
         public static void AddSnippet(string sName, string sScript)
         {
-            SnippetItem ss = new SnippetItem() { name = sName, script = sScript, isuser = true};
-            snippets.Add(ss);
+            snippets.Add(new SnippetItem() { name = sName, script = sScript, isuser = true});
             SaveScriptConfig();
         }
 
@@ -410,8 +409,7 @@ namespace pickle
                 // Contains("") is therefore true, and adding an empty string does nothing.
                 for (int i = 1; i < 21; i++)
                 {
-                    string path = RegistrySafeGetString(baseKey, "lastFind" + i.ToString(), "");
-                    finds.Add(path);
+                    finds.Add(RegistrySafeGetString(baseKey, "lastFind" + i.ToString(), ""));
                 }
                 return finds;
             }
@@ -424,8 +422,7 @@ namespace pickle
                 List<string> replaces = new List<string>();
                 for (int i = 1; i < 21; i++)
                 {
-                    string path = RegistrySafeGetString(baseKey, "lastReplace" + i.ToString(), "");
-                    replaces.Add(path);
+                    replaces.Add(RegistrySafeGetString(baseKey, "lastReplace" + i.ToString(), ""));
                 }
                 return replaces;
             }

@@ -129,8 +129,7 @@ namespace pickle
             {
                 try
                 {
-                    var read = File.ReadAllText(path);
-                    pickleProject replace = JsonConvert.DeserializeObject<pickleProject>(read);
+                    pickleProject replace = JsonConvert.DeserializeObject<pickleProject>(File.ReadAllText(path));
                     this.name = replace.name;
                     this.autoUpdateFolderStructure = replace.autoUpdateFolderStructure;
                     this.OpenFiles = replace.OpenFiles;
