@@ -65,7 +65,7 @@ namespace pickle
                 core.status er = core.excute.ExecuteWithConfig(this, script, pickle.config.path, pickle.config.DriverPath);
                 // A report is built only when the status is 0. Any other status just brings the
                 // main form back to the front.
-                if (er == 0) //success
+                if (er == core.status.sucess) //success
                 {
                     frmResults r = new frmResults();
 
