@@ -16,10 +16,10 @@ namespace pickle.core.tools
 
         public static void ShowError(Form parent, Exception exc) 
         {
-            var f1 = new frmError();
-            f1.setError(exc);
-            f1.ShowDialog(parent);
-            f1.Dispose();
+            var errorForm = new frmError();
+            errorForm.setError(exc);
+            errorForm.ShowDialog(parent);
+            errorForm.Dispose();
         }
 
         public static string GetAppVersions()

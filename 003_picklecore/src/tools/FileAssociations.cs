@@ -189,17 +189,17 @@ namespace pickle.core.tools
 
         public static bool HasAssociationsSet(params FileAssociation[] associations)
         {
-            bool Check = false;
+            bool anySet = false;
 
             foreach (var association in associations)
             {
-                 Check |= HasAssociation(
+                 anySet |= HasAssociation(
                         association.Extension,
                         association.ProgId,
                         association.FileTypeDescription,
                         association.ExecutableFilePath);
             }
-            return Check;
+            return anySet;
         }
 
 
@@ -220,13 +220,13 @@ namespace pickle.core.tools
  
         public static bool HasAssociation(string extension, string progId, string fileTypeDescription, string applicationFilePath)
         {
-            bool madeChanges = true;
+            bool isSet = true;
   
-            madeChanges &= GetKeyValue("Software\\Classes\\" + extension) == progId;
-            madeChanges &= GetKeyValue("Software\\Classes\\" + progId) == fileTypeDescription;
-            madeChanges &= GetKeyValue("Software\\Classes\\" + progId + "\\shell\\open\\command") == "\"" + applicationFilePath + "\" \"%1\"";
+            isSet &= GetKeyValue("Software\\Classes\\" + extension) == progId;
+            isSet &= GetKeyValue("Software\\Classes\\" + progId) == fileTypeDescription;
+            isSet &= GetKeyValue("Software\\Classes\\" + progId + "\\shell\\open\\command") == "\"" + applicationFilePath + "\" \"%1\"";
 
-            return madeChanges;
+            return isSet;
         }
 
         private static string GetKeyValue(string keyPath)

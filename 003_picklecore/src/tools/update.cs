@@ -16,11 +16,11 @@ namespace pickle.core.tools
         {
             get
             {
-                string ver = utils.ReadWebResource(utils.Setting("UpdateURL", "http://updates.example/downloads/picklever.txt"));
+                string reply = utils.ReadWebResource(utils.Setting("UpdateURL", "http://updates.example/downloads/picklever.txt"));
 
-                if (ver == null) return false;
+                if (reply == null) return false;
 
-                var vals = ver.Split('|');
+                var vals = reply.Split('|');
 
                 if (vals.Count() != 4) return false;
 

@@ -229,11 +229,11 @@ namespace pickle.core.tools
 
                     string newUrl = Setting("IssuesURL", "https://api.github.com/repos/example-owner/PickleTestSuite/issues");
 
-                    var r = await client.PostAsync(newUrl, content);
+                    var reply = await client.PostAsync(newUrl, content);
 
-                    var response = r.Content.ReadAsStringAsync().Result;
+                    var response = reply.Content.ReadAsStringAsync().Result;
 
-                    if ((r.StatusCode == System.Net.HttpStatusCode.OK) || (r.StatusCode == System.Net.HttpStatusCode.Accepted) || (r.StatusCode == System.Net.HttpStatusCode.Created))
+                    if ((reply.StatusCode == System.Net.HttpStatusCode.OK) || (reply.StatusCode == System.Net.HttpStatusCode.Accepted) || (reply.StatusCode == System.Net.HttpStatusCode.Created))
                         return true;
                     else
                         return false;
