@@ -74,20 +74,20 @@ namespace pickle.core
                         return GherkinStatements.BrowserAutomation.processCustomJSStatement(data, statement, matches, Parent, onlyCreateIfNotExist, method, autom, statDef.jsTarget, statDef.elementTargetCapture);
                     }
                 }
-                catch (Exception Err2)
+                catch (Exception ex)
                 {
                     // An entry that matched and then failed while it ran fails the step: its
                     // expression is sound, so it is not marked and no other entry is tried.
                     if (matches != null && matches.Count != 0)
                     {
-                        return new GherkinStatementResult() { success = false, matched = true, message = "Internal Error. " + Err2.Message, ExecuteVia = ExecutionMethod.Calculated };
+                        return new GherkinStatementResult() { success = false, matched = true, message = "Internal Error. " + ex.Message, ExecuteVia = ExecutionMethod.Calculated };
                     }
                     if (!statDef.hasError)
                     {
                         statDef.hasError = true;
-                        statDef.errMessage = Err2.Message;
+                        statDef.errMessage = ex.Message;
                         hasErr = true;
-                        Err += Err2.Message + "\r\n-------------------------------------------------------\r\n";
+                        Err += ex.Message + "\r\n-------------------------------------------------------\r\n";
                     }
                 }
 
@@ -228,16 +228,16 @@ namespace pickle.core
         /// </summary>
         public static List<string> GetJSScriptErrors()
         {
-            List<string> X = new List<string>();
+            List<string> errors = new List<string>();
 
             foreach(CustomGherkinStatement s in statements)
             {
                 if (s.hasError)
                 {
-                    X.Add(s.regularExpression + " :: Calling [" + s.jsTarget + "]\r\n" + s.errMessage);
+                    errors.Add(s.regularExpression + " :: Calling [" + s.jsTarget + "]\r\n" + s.errMessage);
                 }
             }
-            return X;
+            return errors;
         }
     }
 }

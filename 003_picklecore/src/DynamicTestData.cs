@@ -72,33 +72,33 @@ namespace pickle.core
             {
                 if (item.value != null) { displaytext += "| " + item.var.PadRight(40) + " | " + item.value.PadRight(40) + " | "; }
                 else { displaytext += "| " + item.var.PadRight(40) + " | " + ("#Null#").PadRight(40) + " | "; }
-                string flag = item.protect ? "Protected" : "";
-                displaytext += flag.PadRight(20) + " |\r";
+                string protection = item.protect ? "Protected" : "";
+                displaytext += protection.PadRight(20) + " |\r";
             }
             displaytext += "".PadLeft(110, '-') + "\r------ End Variable List ------\r\r";
             return displaytext;
         }
         public void update(string var, string value)
         {
-            int item = findIndexOf(var);
+            int index = findIndexOf(var);
             // A null value is stored as "#null#", so getValue never returns null for a variable
             // that exists; null from getValue means the name is unknown.
             if (value == null) { value = "#null#"; }
-            if (item == -1)
+            if (index == -1)
             {
                 items.Add(new DynamicTestDataItem() { var = var, value = value });
             }
             else
             {
-                items[item].value = value;
+                items[index].value = value;
             }
         }
 
         public void protect(string var)
         {
             if (var == null | var == "") { return; }
-            int item = findIndexOf(var);
-            if (item == -1)
+            int index = findIndexOf(var);
+            if (index == -1)
             {
                 // Protecting a name that is not yet declared creates it with an empty value, so a
                 // later update only changes the value and keeps the flag.
@@ -106,7 +106,7 @@ namespace pickle.core
             }
             else
             {
-                items[item].protect = true;
+                items[index].protect = true;
             }
         }
 
@@ -123,14 +123,14 @@ namespace pickle.core
 
         public string getValue(string var)
         {
-            int item = findIndexOf(var);
-            if (item == -1)
+            int index = findIndexOf(var);
+            if (index == -1)
             {
                 return null;
             }
             else
             {
-                return items[item].value;
+                return items[index].value;
             }
         }
 
@@ -276,11 +276,11 @@ namespace pickle.core
             }
         }
 
-        public void UpdateWith(DynamicTestData dtdDest)
+        public void UpdateWith(DynamicTestData dtdSource)
         {
             // Merges by name: existing values are overwritten, new names are appended, and protect
             // flags are left unchanged.
-            foreach (DynamicTestDataItem itmSrc in dtdDest.items)
+            foreach (DynamicTestDataItem itmSrc in dtdSource.items)
             {
                 update(itmSrc.var, itmSrc.value);
             }

@@ -130,20 +130,20 @@ namespace pickle.core
             cleanUpStatements();
 
             executePlan ep = new executePlan(tc, driverPath, tc.config.SeleniumTarget, tc.config.SeleniumCustomDriverName);
-            frmExecuteBar s = new frmExecuteBar();
-            s.execPlan = ep;
+            frmExecuteBar bar = new frmExecuteBar();
+            bar.execPlan = ep;
 
             // The parent is hidden while the modal bar runs. The bar is shown without an owner
             // because an owner that is hidden would hide it too.
             if (parent != null)
             {
-                s.targetScreen = Screen.FromControl(parent);
+                bar.targetScreen = Screen.FromControl(parent);
                 parent.Hide();
             }
 
             // Only OK from the bar counts as success; a closed or cancelled bar is reported as
             // failed.
-            bool res = (s.ShowDialog(null) == DialogResult.OK);
+            bool res = (bar.ShowDialog(null) == DialogResult.OK);
 
             if (parent != null)
             {
@@ -165,16 +165,16 @@ namespace pickle.core
             cleanUpStatements();
 
             executePlan ep = new executePlan(tp, driverPath, null);
-            frmExecuteBar s = new frmExecuteBar();
-            s.execPlan = ep;
+            frmExecuteBar bar = new frmExecuteBar();
+            bar.execPlan = ep;
 
             if (parent != null)
             {
-                s.targetScreen = Screen.FromControl(parent);
+                bar.targetScreen = Screen.FromControl(parent);
                 parent.Hide();
             }
 
-            bool res = (s.ShowDialog(null) == DialogResult.OK);
+            bool res = (bar.ShowDialog(null) == DialogResult.OK);
 
             if (parent != null)
             {
@@ -198,9 +198,9 @@ namespace pickle.core
         /// </summary>
         public static testCycle compileScript(string script)
         {
-            gherkinValidator tmp = new gherkinValidator();
-            if (!tmp.validateSource(script)) return null;
-            return new testCycle(tmp.results, script);
+            gherkinValidator validator = new gherkinValidator();
+            if (!validator.validateSource(script)) return null;
+            return new testCycle(validator.results, script);
         }
 
     }

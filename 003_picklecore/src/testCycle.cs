@@ -406,7 +406,7 @@ namespace pickle.core
             CaseCount = testCases.Count();
             foreach (testCase c in testCases)
             {
-                bool issue = false;
+                bool selected = false;
                 foreach (string s in tags)
                 {
                     // The trailing space added on both sides stops prefix matches. For example,
@@ -415,15 +415,15 @@ namespace pickle.core
                     // "@b@a".
                     if ((c.tags + " ").Contains(s + " ") && s.Trim() != "")
                     {
-                        issue = true;
+                        selected = true;
                     }
                     if (c.tags == "" && s == "No-Tags")
                     {
-                        issue = true;
+                        selected = true;
                     }
                 }
 
-                if (issue || Filter.Trim() == "")
+                if (selected || Filter.Trim() == "")
                 {
                     c.Ignore = false;
                     userNotes = userNotes + "    - " + c.text + "\r\n";

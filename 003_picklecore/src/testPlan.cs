@@ -33,9 +33,9 @@ namespace pickle.core
 			{
 				// Returns null on a missing file or bad JSON; callers must check for it.
 				string sdata = System.IO.File.ReadAllText(fileName);
-				var JsonSelectTumplate = new JsonSerializerSettings();
-				JsonSelectTumplate.ContractResolver = new IgnoreJsonAttributesResolver();
-				return JsonConvert.DeserializeObject<testPlan>(sdata, JsonSelectTumplate);
+				var jsonSerializerSettings = new JsonSerializerSettings();
+				jsonSerializerSettings.ContractResolver = new IgnoreJsonAttributesResolver();
+				return JsonConvert.DeserializeObject<testPlan>(sdata, jsonSerializerSettings);
 			}
 			catch (Exception) { return null; }
 		}
@@ -51,26 +51,26 @@ namespace pickle.core
 		public void createPlan(string name, string template)
 		{
 			// The template argument is never used; every new plan starts blank.
-			var p1 = new testPlan() { Name = name };
+			var plan = new testPlan() { Name = name };
 
-			base.Add(p1);
+			base.Add(plan);
 			OrderByName();
 		}
 		public bool deletePlan(string ID)
 		{
-			var p1 = findPlanByID(ID);
-			if (p1 == null) { return false; }
-			base.Remove(p1);
+			var plan = findPlanByID(ID);
+			if (plan == null) { return false; }
+			base.Remove(plan);
 
 			return true;
 		}
 
 		public testPlan clonePlan(string ID)
 		{
-			var p1 = findPlanByID(ID);
-			if (p1 == null) { return null; }
-			var cloned = p1.clonePlan();
-			cloned.Name = "Copy of " + p1.Name;
+			var plan = findPlanByID(ID);
+			if (plan == null) { return null; }
+			var cloned = plan.clonePlan();
+			cloned.Name = "Copy of " + plan.Name;
 			base.Add(cloned);
 			this.OrderByName();
 			return cloned;
