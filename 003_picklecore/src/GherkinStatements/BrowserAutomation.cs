@@ -647,14 +647,14 @@ namespace pickle.core.GherkinStatements
                 if (matches.Count != 1) return new GherkinStatementResult() { success = false, matched = true, message = "Expected a domain", ExecuteVia = ExecutionMethod.AutoWeb };
                 if (matches[0].Groups.Count != 2) return new GherkinStatementResult() { success = false, matched = true, message = "Only Expected a domain", ExecuteVia = ExecutionMethod.AutoWeb };
 
-                String URL = matches[0].Groups[1].Value.ToLower();
+                String host = matches[0].Groups[1].Value.ToLower();
                 // Uri.Host carries no port. A "localhost:8080" argument therefore never equals the
                 // host.
-                String curURL = autom.URI.Host.ToLower();
-                if (URL != curURL)
-                    return new GherkinStatementResult() { success = true, matched = true, message = "Host does not match URL. Found {" + curURL + "}.", ExecuteVia = ExecutionMethod.AutoWeb };
+                String curHost = autom.URI.Host.ToLower();
+                if (host != curHost)
+                    return new GherkinStatementResult() { success = true, matched = true, message = "Host does not match URL. Found {" + curHost + "}.", ExecuteVia = ExecutionMethod.AutoWeb };
 
-                return new GherkinStatementResult() { success = false, matched = true, message = "Host does match {" + curURL + "}.", ExecuteVia = ExecutionMethod.AutoWeb };
+                return new GherkinStatementResult() { success = false, matched = true, message = "Host does match {" + curHost + "}.", ExecuteVia = ExecutionMethod.AutoWeb };
 
             }
             catch (Exception e) { return new GherkinStatementResult() { success = true, matched = false, message = "Internal Error. " + e.ToString(), ExecuteVia = ExecutionMethod.AutoWeb }; }
@@ -673,12 +673,12 @@ namespace pickle.core.GherkinStatements
                 if (matches.Count != 1) return new GherkinStatementResult() { success = false, matched = true, message = "Expected a domain", ExecuteVia = ExecutionMethod.AutoWeb };
                 if (matches[0].Groups.Count != 2) return new GherkinStatementResult() { success = false, matched = true, message = "Only Expected a domain", ExecuteVia = ExecutionMethod.AutoWeb };
 
-                String URL = matches[0].Groups[1].Value.ToLower();
-                String curURL = autom.URI.Host.ToLower();
-                if (URL == curURL)
-                    return new GherkinStatementResult() { success = true, matched = true, message = "Host does match URL {" + curURL + "}.", ExecuteVia = ExecutionMethod.AutoWeb };
+                String host = matches[0].Groups[1].Value.ToLower();
+                String curHost = autom.URI.Host.ToLower();
+                if (host == curHost)
+                    return new GherkinStatementResult() { success = true, matched = true, message = "Host does match URL {" + curHost + "}.", ExecuteVia = ExecutionMethod.AutoWeb };
 
-                return new GherkinStatementResult() { success = false, matched = true, message = "Host does not match. Found {" + curURL + "}.", ExecuteVia = ExecutionMethod.AutoWeb };
+                return new GherkinStatementResult() { success = false, matched = true, message = "Host does not match. Found {" + curHost + "}.", ExecuteVia = ExecutionMethod.AutoWeb };
 
             }
             catch (Exception e) { return new GherkinStatementResult() { success = true, matched = false, message = "Internal Error. " + e.ToString(), ExecuteVia = ExecutionMethod.AutoWeb }; }
@@ -979,7 +979,7 @@ namespace pickle.core.GherkinStatements
                 if (matches[0].Groups.Count != 3) return new GherkinStatementResult() { success = false, matched = true, message = "expected the name/id/xpath/css selector/link text and value.", ExecuteVia = ExecutionMethod.AutoWeb };
 
                 String element = matches[0].Groups[1].Value;
-                String value = matches[0].Groups[2].Value;
+                String field = matches[0].Groups[2].Value;
 
                 var msg = autom.GetElement(element);
                 if (msg.success == false)
@@ -991,11 +991,11 @@ namespace pickle.core.GherkinStatements
                 var actual = msg.webElement.GetValue<string>();
                 // With onlyCreateIfNotExist set, an existing variable keeps its value. The result
                 // is marked Calculated rather than AutoWeb.
-                if (onlyCreateIfNotExist && data.exists(value))
-                    return new GherkinStatementResult() { success = true, matched = true, message = "{"+value +"} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
+                if (onlyCreateIfNotExist && data.exists(field))
+                    return new GherkinStatementResult() { success = true, matched = true, message = "{"+field +"} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
 
-                data.update(value, actual);
-                return new GherkinStatementResult() { success = true, matched = true, message = "{" + value + "} Field Updated with '" + actual + "'.", ExecuteVia = ExecutionMethod.AutoWeb };
+                data.update(field, actual);
+                return new GherkinStatementResult() { success = true, matched = true, message = "{" + field + "} Field Updated with '" + actual + "'.", ExecuteVia = ExecutionMethod.AutoWeb };
             }
             catch (Exception e) { return new GherkinStatementResult() { success = true, matched = false, message = "Internal Error. " + e.ToString(), ExecuteVia = ExecutionMethod.AutoWeb }; }
         }
@@ -1016,7 +1016,7 @@ namespace pickle.core.GherkinStatements
 
                 String attrib = matches[0].Groups[1].Value;
                 String element = matches[0].Groups[2].Value;
-                String value = matches[0].Groups[3].Value;
+                String field = matches[0].Groups[3].Value;
 
                 var msg = autom.GetElement(element);
                 if (msg.success == false)
@@ -1024,11 +1024,11 @@ namespace pickle.core.GherkinStatements
 
 
                 var actual = msg.webElement.GetAttribute<string>(attrib);
-                if (onlyCreateIfNotExist && data.exists(value))
-                    return new GherkinStatementResult() { success = true, matched = true, message = "{" + value + "} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
+                if (onlyCreateIfNotExist && data.exists(field))
+                    return new GherkinStatementResult() { success = true, matched = true, message = "{" + field + "} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
 
-                data.update(value, actual);
-                return new GherkinStatementResult() { success = true, matched = true, message = "{" + value + "} Field Updated with '" + actual + "'.", ExecuteVia = ExecutionMethod.AutoWeb };
+                data.update(field, actual);
+                return new GherkinStatementResult() { success = true, matched = true, message = "{" + field + "} Field Updated with '" + actual + "'.", ExecuteVia = ExecutionMethod.AutoWeb };
             }
             catch (Exception e) { return new GherkinStatementResult() { success = true, matched = false, message = "Internal Error. " + e.ToString(), ExecuteVia = ExecutionMethod.AutoWeb }; }
         }
@@ -1048,17 +1048,17 @@ namespace pickle.core.GherkinStatements
                 if (matches[0].Groups.Count != 3) return new GherkinStatementResult() { success = false, matched = true, message = "expected the name/id/xpath/css selector/link text and value.", ExecuteVia = ExecutionMethod.AutoWeb };
 
                 String element = matches[0].Groups[1].Value;
-                String value = matches[0].Groups[2].Value;
+                String field = matches[0].Groups[2].Value;
 
                 var msg = autom.GetElement(element);
                 if (msg.success == false)
                     return new GherkinStatementResult() { success = false, matched = true, message = "Could not match '" + element + "'  to name/id/xpath/css selector/link text.", ExecuteVia = ExecutionMethod.AutoWeb };
                 var actual = msg.webElement.getInnerText().data;
-                if (onlyCreateIfNotExist && data.exists(value))
-                    return new GherkinStatementResult() { success = true, matched = true, message = "{" + value + "} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
+                if (onlyCreateIfNotExist && data.exists(field))
+                    return new GherkinStatementResult() { success = true, matched = true, message = "{" + field + "} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
 
-                data.update(value, actual);
-                return new GherkinStatementResult() { success = true, matched = true, message = "{" + value + "} Field Updated with '" + actual + "'.", ExecuteVia = ExecutionMethod.AutoWeb };
+                data.update(field, actual);
+                return new GherkinStatementResult() { success = true, matched = true, message = "{" + field + "} Field Updated with '" + actual + "'.", ExecuteVia = ExecutionMethod.AutoWeb };
             }
             catch (Exception e) { return new GherkinStatementResult() { success = true, matched = false, message = "Internal Error. " + e.ToString(), ExecuteVia = ExecutionMethod.AutoWeb }; }
         }
@@ -1077,7 +1077,7 @@ namespace pickle.core.GherkinStatements
                 if (matches[0].Groups.Count != 3) return new GherkinStatementResult() { success = false, matched = true, message = "expected the name/id/xpath/css selector/link text and value.", ExecuteVia = ExecutionMethod.AutoWeb };
 
                 String element = matches[0].Groups[1].Value;
-                String value = matches[0].Groups[2].Value;
+                String field = matches[0].Groups[2].Value;
 
                 var msg = autom.GetElement(element);
                 if (msg.success == false)
@@ -1085,11 +1085,11 @@ namespace pickle.core.GherkinStatements
 
 
                 var actual = msg.webElement.getInnerHTML().data;
-                if (onlyCreateIfNotExist && data.exists(value))
-                    return new GherkinStatementResult() { success = true, matched = true, message = "{" + value + "} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
+                if (onlyCreateIfNotExist && data.exists(field))
+                    return new GherkinStatementResult() { success = true, matched = true, message = "{" + field + "} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
 
-                data.update(value, actual);
-                return new GherkinStatementResult() { success = true, matched = true, message = "{" + value + "} Field Updated with '" + actual + "'.", ExecuteVia = ExecutionMethod.AutoWeb };
+                data.update(field, actual);
+                return new GherkinStatementResult() { success = true, matched = true, message = "{" + field + "} Field Updated with '" + actual + "'.", ExecuteVia = ExecutionMethod.AutoWeb };
             }
             catch (Exception e) { return new GherkinStatementResult() { success = true, matched = false, message = "Internal Error. " + e.ToString(), ExecuteVia = ExecutionMethod.AutoWeb }; }
         }
@@ -1442,8 +1442,8 @@ namespace pickle.core.GherkinStatements
                 if (matches[0].Groups.Count != 2) return new GherkinStatementResult() { success = false, matched = true, message = "expected URL text.", ExecuteVia = ExecutionMethod.AutoWeb };
 
                 String url = matches[0].Groups[1].Value;
-                var msg = autom.URL;
-                if (msg.ToLower().Contains(url.ToLower())==false)
+                var curURL = autom.URL;
+                if (curURL.ToLower().Contains(url.ToLower())==false)
                     return new GherkinStatementResult() { success = false, matched = true, message = "Could not match '" + url + "'  in URL", ExecuteVia = ExecutionMethod.AutoWeb };
 
 
@@ -1467,8 +1467,8 @@ namespace pickle.core.GherkinStatements
                 if (matches[0].Groups.Count != 2) return new GherkinStatementResult() { success = false, matched = true, message = "expected URL text.", ExecuteVia = ExecutionMethod.AutoWeb };
 
                 String url = matches[0].Groups[1].Value;
-                var msg = autom.URL;
-                if (msg.ToLower().Contains(url.ToLower()))
+                var curURL = autom.URL;
+                if (curURL.ToLower().Contains(url.ToLower()))
                     return new GherkinStatementResult() { success = false, matched = true, message = "Matched '" + url + "'  in URL", ExecuteVia = ExecutionMethod.AutoWeb };
 
 
@@ -1493,21 +1493,21 @@ namespace pickle.core.GherkinStatements
                 if (matches[0].Groups.Count != 3) return new GherkinStatementResult() { success = false, matched = true, message = "expected the index and name/id/xpath/css selector.", ExecuteVia = ExecutionMethod.AutoWeb };
 
                 int index = Convert.ToInt32(matches[0].Groups[1].Value);
-                String ssvalue = matches[0].Groups[2].Value;
+                String expected = matches[0].Groups[2].Value;
 
                 var msg = autom.GetElement("/html/body/*[" + index.ToString() + "]", elementSearchTarget.xPath);
                 if (msg.success == false)
                     return new GherkinStatementResult() { success = false, matched = true, message = "Could find the element with index '" + index.ToString() + "'", ExecuteVia = ExecutionMethod.AutoWeb };
-                var xvalue = msg.webElement.GetValue<string>();
-                if (xvalue == ssvalue)
+                var actual = msg.webElement.GetValue<string>();
+                if (actual == expected)
                     return new GherkinStatementResult() { success = true, matched = true, message = "The element contains the value.", ExecuteVia = ExecutionMethod.AutoWeb };
 
                 // "#null" is only used in the failure message, after the comparison has already
                 // been made.
-                if (xvalue == null)
-                    xvalue = "#null";
+                if (actual == null)
+                    actual = "#null";
 
-                return new GherkinStatementResult() { success = false, matched = true, message = "The element does not contain the value expected. Found '" + xvalue + "'", ExecuteVia = ExecutionMethod.AutoWeb };
+                return new GherkinStatementResult() { success = false, matched = true, message = "The element does not contain the value expected. Found '" + actual + "'", ExecuteVia = ExecutionMethod.AutoWeb };
 
             }
             catch (Exception e) { return new GherkinStatementResult() { success = true, matched = false, message = "Internal Error. " + e.ToString(), ExecuteVia = ExecutionMethod.AutoWeb }; }
@@ -1528,17 +1528,17 @@ namespace pickle.core.GherkinStatements
                 if (matches[0].Groups.Count != 3) return new GherkinStatementResult() { success = false, matched = true, message = "expected the index and name/id/xpath/css selector.", ExecuteVia = ExecutionMethod.AutoWeb };
 
                 int index = Convert.ToInt32(matches[0].Groups[1].Value);
-                String ssvalue = matches[0].Groups[2].Value;
+                String expected = matches[0].Groups[2].Value;
 
                 var msg = autom.GetElement("/html/body/*[" + index.ToString() + "]", elementSearchTarget.xPath);
                 if (msg.success == false)
                     return new GherkinStatementResult() { success = false, matched = true, message = "Could find the element with index '" + index.ToString() + "'", ExecuteVia = ExecutionMethod.AutoWeb };
-                var xvalue = msg.webElement.GetValue<string>();
-                if (xvalue != ssvalue)
-                    return new GherkinStatementResult() { success = true, matched = true, message = "The element does contains the value. Found '" + xvalue +"'", ExecuteVia = ExecutionMethod.AutoWeb };
+                var actual = msg.webElement.GetValue<string>();
+                if (actual != expected)
+                    return new GherkinStatementResult() { success = true, matched = true, message = "The element does contains the value. Found '" + actual +"'", ExecuteVia = ExecutionMethod.AutoWeb };
 
-                if (xvalue == null)
-                    xvalue = "#null";
+                if (actual == null)
+                    actual = "#null";
 
                 return new GherkinStatementResult() { success = false, matched = true, message = "The element does contain the value.", ExecuteVia = ExecutionMethod.AutoWeb };
 
@@ -2165,9 +2165,9 @@ namespace pickle.core.GherkinStatements
             // $PickleTS.vars["a"]="x\"y";
             if (data.varCount > 0)
             {
-                foreach (DynamicTestDataItem col in data.vars)
+                foreach (DynamicTestDataItem item in data.vars)
                 {
-                    cmd += "$PickleTS.vars[" + JsonConvert.SerializeObject(col.var) + "]=" + JsonConvert.SerializeObject(col.value) + ";";
+                    cmd += "$PickleTS.vars[" + JsonConvert.SerializeObject(item.var) + "]=" + JsonConvert.SerializeObject(item.value) + ";";
                 }
             }
             // The last element cannot be written into script text. It is passed as arguments[0]

@@ -231,9 +231,9 @@ namespace pickle.core.GherkinStatements
                 }
 
                 // In the sentence the pattern comes first and the value second. Here "value" is
-                // group 2, the text searched, and "target" is group 1, the pattern.
+                // group 2, the text searched, and "regexp" is group 1, the pattern.
                 var value = matches[0].Groups[2].Value;
-                var target = matches[0].Groups[1].Value;
+                var regexp = matches[0].Groups[1].Value;
                 var field = matches[0].Groups[3].Value;
 
                 // When the caller asks only to create missing fields, an existing field keeps its
@@ -243,7 +243,7 @@ namespace pickle.core.GherkinStatements
                     return new GherkinStatementResult() { success = true, matched = true, message = "{" + field + "} Field Exists.", ExecuteVia = ExecutionMethod.Calculated };
                 }
 
-                string res = helpers.RegexGetCapture(value, target);
+                string res = helpers.RegexGetCapture(value, regexp);
                 // A null result from RegexGetCapture is treated as "no match" and fails the step.
                 // The field is left untouched.
                 if (res == null)
@@ -1348,7 +1348,7 @@ namespace pickle.core.GherkinStatements
                 DateTime date1 = helpers.ConvertToDate(matches[0].Groups[1].Value);
                 // The format is passed straight to DateTime.ToString. A single letter such as "d"
                 // is read as a standard format and not as a custom one.
-                var date2 = date1.ToString(matches[0].Groups[2].Value);
+                var formattedDate = date1.ToString(matches[0].Groups[2].Value);
                 var field = matches[0].Groups[3].Value;
 
                 if (onlyCreateIfNotExist && data.exists(field))
@@ -1363,8 +1363,8 @@ namespace pickle.core.GherkinStatements
                     return new GherkinStatementResult() { success = false, matched = true, message = "Date was not recognised!", ExecuteVia = ExecutionMethod.Calculated };
                 }
 
-                data.update(field, date2);
-                return new GherkinStatementResult() { success = true, matched = true, message = "Stored Date in specified format.  Updated {" + field + "} = " + date2, ExecuteVia = ExecutionMethod.Calculated };
+                data.update(field, formattedDate);
+                return new GherkinStatementResult() { success = true, matched = true, message = "Stored Date in specified format.  Updated {" + field + "} = " + formattedDate, ExecuteVia = ExecutionMethod.Calculated };
             }
             catch (Exception ex)
             {
