@@ -58,12 +58,12 @@ namespace pickle.core.execution
                 mnuParameters.Items.Clear();
                 foreach (var r in execPlan.teststep.resources)
                 {
-                    var igx = new ToolStripMenuItem();
+                    var mnuResource = new ToolStripMenuItem();
                     // RefactorStep is given the folder that holds the test cycle's source file.
-                    igx.Text = execPlan.testcycle.dynamicData.RefactorStep(r.resource, System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(execPlan.testcycle.Source)), "");
+                    mnuResource.Text = execPlan.testcycle.dynamicData.RefactorStep(r.resource, System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(execPlan.testcycle.Source)), "");
                     // Number uses image 1, type 0 uses image 0, Text uses image 2 and any other
                     // type uses image 3, following the key order of imlMenu.
-                    igx.Image = imlMenu.Images[r.type == testStepResourceType.Number ? 1 : ((int)r.type == 0 ? 0 : (r.type == testStepResourceType.Text ? 2 : 3))];
+                    mnuResource.Image = imlMenu.Images[r.type == testStepResourceType.Number ? 1 : ((int)r.type == 0 ? 0 : (r.type == testStepResourceType.Text ? 2 : 3))];
 
                     // Type 0 gets a submenu with Launch and Copy. Every other type copies its
                     // value when the item itself is clicked.
@@ -77,22 +77,22 @@ namespace pickle.core.execution
                         mnuL.Click += new EventHandler(MnuL_LaunchURLClick);
 
 
-                        igx.DropDownItems.Add(mnuL);
+                        mnuResource.DropDownItems.Add(mnuL);
 
                         var mnu = new ToolStripMenuItem();
                         mnu.Text = "Copy";
                         mnu.Image = imlMenu.Images[4];
                         mnu.Click += new EventHandler(Mnu_CopyClick);
                         mnu.Tag = execPlan.testcycle.dynamicData.RefactorStep(r.resource, System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(execPlan.testcycle.Source)), "");
-                        igx.DropDownItems.Add(mnu);
+                        mnuResource.DropDownItems.Add(mnu);
                     }
                     else
                     {
-                        igx.Tag = execPlan.testcycle.dynamicData.RefactorStep(r.resource, System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(execPlan.testcycle.Source)), "");
-                        igx.Click += new EventHandler(Mnu_CopyClick);
+                        mnuResource.Tag = execPlan.testcycle.dynamicData.RefactorStep(r.resource, System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(execPlan.testcycle.Source)), "");
+                        mnuResource.Click += new EventHandler(Mnu_CopyClick);
                     }
 
-                    mnuParameters.Items.Add(igx);
+                    mnuParameters.Items.Add(mnuResource);
                 }
             }
         }
