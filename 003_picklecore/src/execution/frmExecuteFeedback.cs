@@ -61,13 +61,13 @@ namespace pickle.core.execution
                     var mnuResource = new ToolStripMenuItem();
                     // RefactorStep is given the folder that holds the test cycle's source file.
                     mnuResource.Text = execPlan.testcycle.dynamicData.RefactorStep(r.resource, System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(execPlan.testcycle.Source)), "");
-                    // Number uses image 1, type 0 uses image 0, Text uses image 2 and any other
+                    // Number uses image 1, URL uses image 0, Text uses image 2 and any other
                     // type uses image 3, following the key order of imlMenu.
-                    mnuResource.Image = imlMenu.Images[r.type == testStepResourceType.Number ? 1 : ((int)r.type == 0 ? 0 : (r.type == testStepResourceType.Text ? 2 : 3))];
+                    mnuResource.Image = imlMenu.Images[r.type == testStepResourceType.Number ? 1 : (r.type == testStepResourceType.URL ? 0 : (r.type == testStepResourceType.Text ? 2 : 3))];
 
-                    // Type 0 gets a submenu with Launch and Copy. Every other type copies its
+                    // URL gets a submenu with Launch and Copy. Every other type copies its
                     // value when the item itself is clicked.
-                    if ((int)r.type == 0)
+                    if (r.type == testStepResourceType.URL)
                     {
                         //url - open or copy
                         ToolStripMenuItem mnuL = new ToolStripMenuItem();

@@ -612,7 +612,7 @@ namespace pickle.scite
                             // becomes block text.
                             if (c == ':')
                             {
-                                scintilla.SetStyling(1, 0);
+                                scintilla.SetStyling(1, StyleDefault);
                                 codeblock = false;
                                 state = STATE_BLOCKTEXT;
                             }
@@ -792,13 +792,13 @@ namespace pickle.scite
                             string word = scintilla.GetTextRange(startPos - tokenLen, tokenLen);
                             if (keywords.Contains(word))
                             {
-                                style = (int)StyleKeyword;
+                                style = StyleKeyword;
                             }
                             // Blocks are checked after keywords. A word in both lists is styled as
                             // a block and turns on codeblock.
                             if (blocks.Contains(word))
                             {
-                                style = (int)StyleBlock;
+                                style = StyleBlock;
                                 codeblock = true;
 
                             }                            
