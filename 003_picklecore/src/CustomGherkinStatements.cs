@@ -110,7 +110,6 @@ namespace pickle.core
                 try
                 {
                     string myPattern = "^\\s*(?:Then|When|Given|And|But|then|when|given|and|but)\\s+" + statDef.regularExpression;
-                    bool onlyCreateIfNotExist = statement.ToLower().Contains(" (if it does not exist)");
                     Regex Rgx = new Regex(myPattern);
                     MatchCollection matches = Rgx.Matches(statement);
                     if (matches.Count != 0)

@@ -54,8 +54,7 @@ namespace pickle.core
                 // rejects.
                 if (cmt_text.ToLower().Substring(0, 10) == "#protect: ")
                 {
-                    string var = cmt_text.Substring(10).Trim();
-                    protect(var);
+                    protect(cmt_text.Substring(10).Trim());
                 }
             }
         }

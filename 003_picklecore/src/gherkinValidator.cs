@@ -155,7 +155,6 @@ namespace pickle.core
                 MatchCollection mC = r.Matches(allLines[l]);
                 foreach (Match m in mC)
                 {
-                    string vtext = m.Captures[0].Value.Replace("<", "").Replace(">", "");
                     string ovtext = m.Captures[0].Value.Replace("<", "|").Replace(">", "|");
 
                     if (! check.Contains(ovtext))

@@ -309,8 +309,7 @@ namespace pickle.core
             {
                 try
                 {
-                    ScriptConfig sc = Newtonsoft.Json.JsonConvert.DeserializeObject<ScriptConfig>(System.IO.File.ReadAllText(path));
-                    config = sc;
+                    config = Newtonsoft.Json.JsonConvert.DeserializeObject<ScriptConfig>(System.IO.File.ReadAllText(path));
                 }
                 catch (Exception) { } //unable to load - ignore the author's configuration - use default
             }
@@ -820,7 +819,6 @@ namespace pickle.core
             outtext = outtext + "Steps: " + this.StepCount.ToString() + "\r\n";
             outtext = outtext + "=========================================================\r\n\r\n";
 
-            int tj = 0;
             foreach (testCase c in this.testCases)
             {
                 if (!c.Ignore)
@@ -840,7 +838,6 @@ namespace pickle.core
                     }
 
                     outtext = outtext + "----------------------------------------------------\r\n\r\n";
-                    tj++;
                 }
             }
 

@@ -240,9 +240,7 @@ namespace pickle.core.execution
                         File.Delete(Path.GetFullPath(sfdExport.FileName));
                     }
 
-                    string fname = sfdExport.FileName;
-
-                    testcycle.ExportAsSheets(fname);
+                    testcycle.ExportAsSheets(sfdExport.FileName);
                 }
                 catch (Exception ex)
                 {

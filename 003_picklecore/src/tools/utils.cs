@@ -126,9 +126,7 @@ namespace pickle.core.tools
             // Create new PerformanceCounter instance to get available memory
             PerformanceCounter memCounter = new PerformanceCounter("Memory", "Available MBytes");
 
-            string memUsage = Math.Round(memCounter.NextValue(), 1).ToString() + "MB";
-
-            return memUsage;
+            return Math.Round(memCounter.NextValue(), 1).ToString() + "MB";
         }
         public static String getCPUPerc()
         {
