@@ -121,7 +121,7 @@ namespace pickle.core.tools
 
         }
 
-        public static String getMemoryUsedMB()
+        public static String getMemoryAvailableMB()
         {
             // Create new PerformanceCounter instance to get available memory
             PerformanceCounter memCounter = new PerformanceCounter("Memory", "Available MBytes");
