@@ -691,7 +691,7 @@ namespace pickle
             {
                 // Enter starts Find only while the Replace box is hidden. In Replace mode Enter is
                 // left alone.
-                if (e.KeyChar == '\r' || e.KeyChar == '\r')
+                if (e.KeyChar == '\r')
                 {
                     e.Handled = true;
                     cmdFind_Click(sender, e);

@@ -675,7 +675,7 @@ namespace pickle
                 e.Handled = true;
             }
 
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 OpenSelectedNode(false);
                 e.SuppressKeyPress = true;

@@ -406,11 +406,11 @@ namespace pickle
             }
             if (cycle.status == core.testStatus.Failed)
             {
-                fmt =  fmt = @"{color: red}";
+                fmt = @"{color: red}";
             }
             if (cycle.status == core.testStatus.Skipped)
             {
-                fmt =  fmt = @"{color: blue}";
+                fmt = @"{color: blue}";
             }
             res += @"*Status:* ";
             res += fmt + JiraSafe(cycle.status.ToString()) + @"{color}" + nl2;
@@ -445,11 +445,11 @@ namespace pickle
                     }
                     if (test.status == core.testStatus.Failed)
                     {
-                        fmt =  fmt = @"{color: red}";
+                        fmt = @"{color: red}";
                     }
                     if (test.status == core.testStatus.Skipped)
                     {
-                        fmt =  fmt = @"{color: blue}";
+                        fmt = @"{color: blue}";
                     }
                     // "\#\#" is written already escaped, in the same form JiraSafe produces for
                     // '#'.
@@ -469,11 +469,11 @@ namespace pickle
                         }
                         if (step.status == core.testStatus.Failed)
                         {
-                            fmt =  fmt = @"{color: red}";
+                            fmt = @"{color: red}";
                         }
                         if (step.status == core.testStatus.Skipped)
                         {
-                            fmt =  fmt = @"{color: blue}";
+                            fmt = @"{color: blue}";
                         }
 
                         res +=  TxtIndent(1, reportFormats.jira);
@@ -574,11 +574,11 @@ namespace pickle
             }
             if (cycle.status == core.testStatus.Failed)
             {
-                fmt = fmt = @"{color: red}";
+                fmt = @"{color: red}";
             }
             if (cycle.status == core.testStatus.Skipped)
             {
-                fmt = fmt = @"{color: blue}";
+                fmt = @"{color: blue}";
             }
             res = res ?? "";
             res += @"||Status||";
@@ -616,11 +616,11 @@ namespace pickle
                     }
                     if (test.status == core.testStatus.Failed)
                     {
-                        fmt = fmt = @"{color: red}";
+                        fmt = @"{color: red}";
                     }
                     if (test.status == core.testStatus.Skipped)
                     {
-                        fmt = fmt = @"{color: blue}";
+                        fmt = @"{color: blue}";
                     }
                     res += @"|Status:|";
                     res += fmt + JiraSafe(test.status.ToString()) + @"{color}|" + nl2 + nl2;
@@ -645,11 +645,11 @@ namespace pickle
                         }
                         if (step.status == core.testStatus.Failed)
                         {
-                            fmt = fmt = @"{color: red}";
+                            fmt = @"{color: red}";
                         }
                         if (step.status == core.testStatus.Skipped)
                         {
-                            fmt = fmt = @"{color: blue}";
+                            fmt = @"{color: blue}";
                         }
 
                         res += "|" + JiraSafe(step.text) + "|" + fmt + JiraSafe(step.status.ToString()) + @"{color}|";

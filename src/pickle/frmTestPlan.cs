@@ -122,11 +122,11 @@ namespace pickle
             cmdDelete.Enabled = (script != null);
             txtName.Text = (script == null) ? "" : script.Name;
             txtFile.Text = (script == null) ? "" : script.projectRelativePath;
-            cboType.SelectedItem = (script == null) ? null : (object)script.type;
-            cboRule.SelectedItem = (script == null) ? null : (object)script.rule;
+            cboType.SelectedItem = (script == null) ? null : script.type;
+            cboRule.SelectedItem = (script == null) ? null : script.rule;
             txtCondition.Text = (script == null) ? "" : script.Condition;
             txtCMDParams.Text = (script == null) ? "" : script.CMDParams;
-            cboBrowser.SelectedItem = (script == null) ? null : (object)script.browser;
+            cboBrowser.SelectedItem = (script == null) ? null : script.browser;
             txtDebug.Text = (script == null) ? "" : string.Join("\r\n", script.debug);
             loading = false;
         }
