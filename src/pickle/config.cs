@@ -258,20 +258,20 @@ namespace pickle
         }
 
 
-        public static void addRecentProject(pickleProject pji)
+        public static void addRecentProject(pickleProject project)
         {
             List<string> projectList = RecentProjects;
             for (int i = 0; i<5; i++)
             {
                 // A project is matched by its path suffix. A match only refreshes the stored name
                 // in place, with no reordering.
-                if (i < projectList.Count() && projectList[i].EndsWith("|" + pji.fullPath))
+                if (i < projectList.Count() && projectList[i].EndsWith("|" + project.fullPath))
                 {
-                    Registry.SetValue(baseKey, "lastProject" + (i + 1).ToString(), pji.name + "|" + pji.fullPath);
+                    Registry.SetValue(baseKey, "lastProject" + (i + 1).ToString(), project.name + "|" + project.fullPath);
                     return;
                 }
             }
-            Registry.SetValue(baseKey, "lastProject1", pji.name + "|" + pji.fullPath);
+            Registry.SetValue(baseKey, "lastProject1", project.name + "|" + project.fullPath);
             int n = 1;
             foreach (string PN in projectList)
             {

@@ -670,10 +670,10 @@ namespace pickle
                 fileMD5 = pickle.core.tools.utils.CalculateMD5(this.fileName); 
                 return;
             }
-            string tmpMD5 = pickle.core.tools.utils.CalculateMD5(this.fileName); 
+            string currentMD5 = pickle.core.tools.utils.CalculateMD5(this.fileName); 
             // An empty hash is skipped and the stored one is kept.
-            if(tmpMD5=="") return;
-            if(tmpMD5!=fileMD5){
+            if(currentMD5=="") return;
+            if(currentMD5!=fileMD5){
                 DialogResult d = MessageBox.Show(this, "This file seems to have been changed outside of Pickle.  Reload?", "File Changed", MessageBoxButtons.YesNo, MessageBoxIcon.Question); 
                 if(d == DialogResult.Yes)
                 {
@@ -690,7 +690,7 @@ namespace pickle
                 }
                 // The stored hash moves on whatever the answer, so a "No" is not asked again until
                 // the file changes once more; a failed read leaves the editor text as it was.
-                fileMD5 = tmpMD5;
+                fileMD5 = currentMD5;
             }
         }
         private void frmGherkinEditor_Activated(object sender, EventArgs e)

@@ -63,7 +63,7 @@ namespace pickle
                 //Execute
                 script.Source = ge.fileName;
                 core.status er = core.excute.ExecuteWithConfig(this, script, pickle.config.path, pickle.config.DriverPath);
-                // A report is built only when the status is 0. Any other status just brings the
+                // A report is built only when the status is sucess. Any other status just brings the
                 // main form back to the front.
                 if (er == core.status.sucess) //success
                 {

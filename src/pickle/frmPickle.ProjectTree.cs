@@ -517,13 +517,13 @@ namespace pickle
                 node        = tvProject.SelectedNode.Parent;
             }
 
-            String filename = "New Folder";
+            String folderName = "New Folder";
 
             
             try
             {
-                if (!Directory.Exists(folder + filename))
-                    Directory.CreateDirectory(folder + filename);
+                if (!Directory.Exists(folder + folderName))
+                    Directory.CreateDirectory(folder + folderName);
 
                 else
                 { 
@@ -533,9 +533,9 @@ namespace pickle
                     int i = 1;
                     while (i < 10000)
                     {
-                        if (!Directory.Exists(folder + filename + "(" + i.ToString() + ")"))
+                        if (!Directory.Exists(folder + folderName + "(" + i.ToString() + ")"))
                         {
-                            Directory.CreateDirectory(folder + filename + "(" + i.ToString() + ")");
+                            Directory.CreateDirectory(folder + folderName + "(" + i.ToString() + ")");
                             i = 99999;
                         }
                         i++;

@@ -580,7 +580,6 @@ namespace pickle
             {
                 fmt = @"{color: blue}";
             }
-            res = res ?? "";
             res += @"||Status||";
             // The status row uses a header cell for the label and a normal cell for the coloured
             // value.
@@ -815,17 +814,17 @@ namespace pickle
             // Clearing also removes the two series created in the designer.
             this.chartSummary.Series.Clear();
 
-            ChartSeries passPoint = new ChartSeries();
-            ChartSeries failPoint = new ChartSeries();
-            ChartSeries skipPoint = new ChartSeries();
+            ChartSeries passSeries = new ChartSeries();
+            ChartSeries failSeries = new ChartSeries();
+            ChartSeries skipSeries = new ChartSeries();
 
-            passPoint.Text = "Passed";
-            failPoint.Text = "Failed";
-            skipPoint.Text = "Skipped";
+            passSeries.Text = "Passed";
+            failSeries.Text = "Failed";
+            skipSeries.Text = "Skipped";
 
-            passPoint.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.Passed);
-            failPoint.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.Failed);
-            skipPoint.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.Skipped);
+            passSeries.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.Passed);
+            failSeries.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.Failed);
+            skipSeries.Style.Interior = core.testCycleUtils.BrushFromStatus(core.testStatus.Skipped);
 
             // scenarioNo is not reset for each script, so scenario labels stay unique across the whole
             // plan. Example: "Scenario #1:7" is the seventh scenario overall, not the seventh in
@@ -848,11 +847,11 @@ namespace pickle
                     if (test.Ignore == false)
                     {
                         // THis is the first level node - the test case
-                        failPoint.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + scenarioNo.ToString(), test.Failed);
-                        passPoint.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + scenarioNo.ToString(), test.Passed);
+                        failSeries.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + scenarioNo.ToString(), test.Failed);
+                        passSeries.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + scenarioNo.ToString(), test.Passed);
                         // Every step not counted as passed or failed is plotted as skipped.
                         // Example: 10 steps with 6 passed and 2 failed plot 2 skipped.
-                        skipPoint.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + scenarioNo.ToString(), test.testSteps.Count - (test.Passed + test.Failed));
+                        skipSeries.Points.Add("Scenario #" + script.ExecutionOrder.ToString() + ":" + scenarioNo.ToString(), test.testSteps.Count - (test.Passed + test.Failed));
 
                         // The details cell summarises the counts, for example "  P:6, F:2, Sk:2"
                         // for ten steps.
@@ -878,9 +877,9 @@ namespace pickle
                 script = this.testplan.GetScriptByExecutionOrder(i);
             }
 
-            this.chartSummary.Series.Add(passPoint);
-            this.chartSummary.Series.Add(skipPoint);
-            this.chartSummary.Series.Add(failPoint);
+            this.chartSummary.Series.Add(passSeries);
+            this.chartSummary.Series.Add(skipSeries);
+            this.chartSummary.Series.Add(failSeries);
 
 
             // Both exports are taken from the cycle selected at this point, not from every script
