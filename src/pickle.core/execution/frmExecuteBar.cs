@@ -110,7 +110,7 @@ namespace pickle.core.execution
 
         }
 
-        private void ExecPlan_onUserInputRequired(executePlan sender, testStep tc)
+        private void ExecPlan_onUserInputRequired(executePlan sender, testStep step)
         {
 
         }

@@ -104,7 +104,7 @@ namespace pickle.core.execution
                 System.Diagnostics.Process.Start((string)((ToolStripMenuItem)sender).Tag);
             } catch (Exception ex)
             {
-                MessageBox.Show(this, "Could not launch " + (string)((ToolStripMenuItem)sender).Tag + ".\r\n\r\n" + ex.Message, "Launch Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, "Could not launch " + ((ToolStripMenuItem)sender).Tag + ".\r\n\r\n" + ex.Message, "Launch Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
