@@ -169,12 +169,12 @@ namespace pickle.automation
                 {
                     var options = new ChromeOptions();
 
-                    var perflogs = new ChromePerformanceLoggingPreferences();
+                    var perfLogPrefs = new ChromePerformanceLoggingPreferences();
                     // All the tracing categories travel as one comma-separated string, which is
                     // passed as a single array element.
                     string cats = "toplevel,disabled-by-default-devtools.timeline.frame,blink.console,disabled-by-default-devtools.timeline,benchmark";
-                    perflogs.AddTracingCategories(new string[] { cats });
-                    options.PerformanceLoggingPreferences = perflogs;
+                    perfLogPrefs.AddTracingCategories(new string[] { cats });
+                    options.PerformanceLoggingPreferences = perfLogPrefs;
                     options.SetLoggingPreference("performance", OpenQA.Selenium.LogLevel.All);
 
                     //unfotunately because of newtonsoft library conflicts on Loading from dlls it requires us to access a private field... see, https://github.com/PowerShell/PowerShell/issues/3168
@@ -818,7 +818,7 @@ namespace pickle.automation
 
             try
             {
-                var mCase = caseSensitive ? pdriver.PageSource.Contains(match) : pdriver.PageSource.ToLower().Contains(match.ToLower());
+                var found = caseSensitive ? pdriver.PageSource.Contains(match) : pdriver.PageSource.ToLower().Contains(match.ToLower());
 
 
                 if (pdriver.PageSource.Contains("pdriver.PageSource"))
@@ -826,7 +826,7 @@ namespace pickle.automation
                     return new automationStatus() { success = false, message = "Could not get source." + pdriver.PageSource };
                 }
 
-                return new automationStatus() { success = mCase, message = mCase ? "Source contains '" + match + "'." : "Source does not contain '" + match + "'." };
+                return new automationStatus() { success = found, message = found ? "Source contains '" + match + "'." : "Source does not contain '" + match + "'." };
             }
             catch (Exception e)
             {

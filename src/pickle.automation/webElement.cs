@@ -27,7 +27,7 @@ namespace pickle.automation
 		public synJS SyntheticEvents;
 
         internal string
-			pIdefnfiedBy="";
+			pIdentifiedBy="";
 		#region "E-construction"
 
 		/// <summary>
@@ -40,7 +40,7 @@ namespace pickle.automation
 			driver=drv;
             // The criteria string is the key isLastElement compares, so it must match the form
             // callers look up with.
-            pIdefnfiedBy = criteria;
+            pIdentifiedBy = criteria;
 			// Synthetic events are bound to the same raw element and driver as this wrapper.
 			SyntheticEvents = new synJS(ele,drv);
 			//Flag the last element as this one.
@@ -55,7 +55,7 @@ namespace pickle.automation
 		{
 			// Returns the raw criteria given at construction; indexed lookups carry a "-Index[n]"
 			// suffix.
-			get { return pIdefnfiedBy; }
+			get { return pIdentifiedBy; }
 		}
 		#endregion
 		#region "Frame moves"
@@ -1286,7 +1286,7 @@ namespace pickle.automation
 		{
 			// Returns the cached last element only when it was found from this element with the
 			// same match text and target; the key holds all three.
-			if (driver.isLastElement($"{pIdefnfiedBy}>{match}-{target}")) return new automationStatus() { success = true, message = $"found '{match}' - matches last element used  -{target.ToString()}", webElement = driver.lastelement };
+			if (driver.isLastElement($"{pIdentifiedBy}>{match}-{target}")) return new automationStatus() { success = true, message = $"found '{match}' - matches last element used  -{target.ToString()}", webElement = driver.lastelement };
 			try
 			{
                 // Searches start from this element, so only its descendants are considered.
@@ -1295,7 +1295,7 @@ namespace pickle.automation
 					return new automationStatus() { message = "Could not find '" + match + "' - " + target.ToString() };
                 // Building the new wrapper also sets it as the driver's last element through the
                 // constructor.
-                return new automationStatus() { success = true, message = "found '" + match + "' - " + target.ToString(), webElement = new WebElement(ele, driver, $"{pIdefnfiedBy}>{match}-{target}") };
+                return new automationStatus() { success = true, message = "found '" + match + "' - " + target.ToString(), webElement = new WebElement(ele, driver, $"{pIdentifiedBy}>{match}-{target}") };
 			}
 			catch (Exception e)
 			{
@@ -1397,7 +1397,7 @@ namespace pickle.automation
 			// Indexed lookups are cached under this element's key, then "match-target-Index[n]",
 			// the same string passed as criteria on the line that builds the result, so the two
 			// must stay in step for the cache to hit.
-			if (driver.isLastElement($"{pIdefnfiedBy}>{match}-{target}-Index[{index}]")) return new automationStatus() { success = true, message = $"found '{match}' - matches last element used  -{target.ToString()}", webElement = driver.lastelement };
+			if (driver.isLastElement($"{pIdentifiedBy}>{match}-{target}-Index[{index}]")) return new automationStatus() { success = true, message = $"found '{match}' - matches last element used  -{target.ToString()}", webElement = driver.lastelement };
 			try
 			{
 				ReadOnlyCollection<IWebElement> foundElement = pGetElements(match, target);
@@ -1409,7 +1409,7 @@ namespace pickle.automation
 					return new automationStatus() { message = $"Element at index does not exist '{match}' - {target.ToString()} - Index {index}" };
 				// The found element is tagged with the indexed key, and building it also makes it
 				// the driver's last element.
-				return new automationStatus() { success = true, message = $"found '{match}' - {target.ToString()} - Got element {index} elements",webElement = new WebElement(foundElement[index], driver, $"{pIdefnfiedBy}>{match}-{target}-Index[{index}]") };
+				return new automationStatus() { success = true, message = $"found '{match}' - {target.ToString()} - Got element {index} elements",webElement = new WebElement(foundElement[index], driver, $"{pIdentifiedBy}>{match}-{target}-Index[{index}]") };
 
 			}
 			catch (Exception e)
